@@ -1,0 +1,836 @@
+internal partial class Module {
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void* realloc(void* p0, uint p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void* malloc(uint p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void* calloc(uint p0, uint p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void free(void* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int fflush(_iobuf* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe uint strlen(sbyte* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern int toupper(int p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern int clock();
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int strcmp(sbyte* p0, sbyte* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe sbyte* strcat(sbyte* p0, sbyte* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int fputs(sbyte* p0, _iobuf* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int putc(int p0, _iobuf* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int fgetc(_iobuf* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern int isspace(int p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe sbyte* strncpy(sbyte* p0, sbyte* p1, uint p2);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe sbyte* _getcwd(sbyte* p0, int p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern int isprint(int p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe uint strtoul(sbyte* p0, sbyte** p1, int p2);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe _iobuf* fopen(sbyte* p0, sbyte* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void* GlobalAlloc(uint p0, uint p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int GetVersionExA(_OSVERSIONINFOA* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int fclose(_iobuf* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int ungetc(int p0, _iobuf* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int atol(sbyte* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int atoi(sbyte* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void delete(void* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void* @new(uint p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int time(int* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int strncmp(sbyte* p0, sbyte* p1, uint p2);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int _access(sbyte* p0, int p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern int _findclose(int p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int _findnext(int p0, _finddata_t* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int _findfirst(sbyte* p0, _finddata_t* p1);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int _chdir(sbyte* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int memcmp(void* p0, void* p1, uint p2);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void rewind(_iobuf* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void* GlobalFree(void* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int GlobalUnlock(void* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe void* GlobalLock(void* p0);
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
+    [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
+    public static extern unsafe int asw(void* p0, uint p1, void* p2);
+    public static float fabsf(float _X) {
+        return (float)(System.Math.Abs((double)_X));
+    }
+    public static int abs(int _X) {
+        return System.Math.Abs(_X);
+    }
+    public static float abs(float _X) {
+        return (float)(System.Math.Abs((double)_X));
+    }
+    public static float fabs(float _X) {
+        return (float)(System.Math.Abs((double)_X));
+    }
+    /// <summary>
+    /// Returns 1 when the difference is at most t, including when it equals t, and 0 otherwise.
+    /// </summary>
+    public static ushort IsClose(float a, float b, float t) {
+        if ((float)(System.Math.Abs((double)(a - b))) <= t) {
+            return 1;
+        }
+        return 0;
+    }
+    /// <summary>
+    /// oldSize is ignored, and the result follows realloc's rules on failure.
+    /// </summary>
+    public static unsafe void* myRealloc(void* ptr, uint oldSize, uint newSize) {
+        return realloc(ptr, newSize);
+    }
+    /// <summary>
+    /// Allocates room for the run count read from the handle, plus 10 spare ushorts (20 bytes). The
+    /// caller must free the result.
+    /// </summary>
+    public static unsafe ushort* _st_allocRuns(void* hBarcode) {
+        return (ushort*)malloc((uint)((*(int*)(((nint)hBarcode) + 1426768)) * 2 + 20));
+    }
+    /// <summary>
+    /// Limits scanning to a rectangle by zeroing image bytes in place. The image buffer is changed,
+    /// so callers need a copy if they want the original pixels.
+    /// </summary>
+    public static unsafe void _st_select_scan_rect(void* hBarcode, byte* image_ptr, int image_width, int image_width_bytes, int bitsPixel, int image_length, int tlx, int tly, int brx, int bry, int mapping_mode) {
+        byte* iip;
+        int i;
+        int j;
+        int x;
+        int pixLen;
+        iip = image_ptr;
+        // A tlx of -1 selects the whole image and leaves the pixels untouched. The other corner
+        // arguments are ignored in this case.
+        if (tlx == -1) {
+            *(int*)(((nint)hBarcode) + 672776) = 0;
+            *(int*)(((nint)hBarcode) + 672780) = image_length;
+            *(int*)(((nint)hBarcode) + 672784) = image_width;
+            *(int*)(((nint)hBarcode) + 672788) = 0;
+            return;
+        }
+        // Mode 1 reads the corners as percentages. For example, with a width of 800 a tlx of 25
+        // becomes 200.
+        if (mapping_mode == 1) {
+            tlx = image_width * tlx / 100;
+            brx = image_width * brx / 100;
+            tly = image_length * tly / 100;
+            bry = image_length * bry / 100;
+        }
+        // Y values are flipped so that they count from the other edge. For example, with length
+        // 600, tly 100 and bry 500 give y1 = 500 and y0 = 100.
+        int y1 = image_length - tly;
+        int y0 = image_length - bry;
+        *(int*)(((nint)hBarcode) + 672776) = tlx;
+        *(int*)(((nint)hBarcode) + 672780) = y1;
+        *(int*)(((nint)hBarcode) + 672784) = brx;
+        *(int*)(((nint)hBarcode) + 672788) = y0;
+        // Only these bounds are clamped before storing. The local values tlx, brx and y0 used
+        // below keep their unclamped values.
+        if (tlx < 0) {
+            *(int*)(((nint)hBarcode) + 672776) = 0;
+        }
+        if (y1 < 0) {
+            *(int*)(((nint)hBarcode) + 672780) = 0;
+        }
+        if ((*(int*)(((nint)hBarcode) + 672780)) > image_length) {
+            *(int*)(((nint)hBarcode) + 672780) = image_length;
+        }
+        if (brx > image_width) {
+            *(int*)(((nint)hBarcode) + 672784) = image_width;
+        }
+        // For 1-bit images the x range is turned into byte indices. For example, brx 17 gives
+        // pixLen (16/8)+1 = 3, and tlx 9 gives x = 1. Whole bytes are kept, so up to 7 pixels
+        // beyond the edge survive.
+        if (bitsPixel == 1) {
+            pixLen = (((brx - 1) / 8) + 1);
+            x = (tlx / 8);
+        }
+        else {
+            pixLen = brx;
+            x = tlx;
+        }
+        i = 0;
+        if (0 < image_length) {
+            while (true) {
+                // Rows from y0 to y1 inclusive keep their bytes between x and pixLen, also
+                // inclusive. Every byte in every other row is cleared.
+                if (i >= y0 && i <= y1) {
+                    j = 0;
+                    if (0 < image_width_bytes) {
+                        do {
+                            if (j < x | j > pixLen) {
+                                *(sbyte*)(((nint)iip) + j) = 0;
+                            }
+                            j++;
+                        } while (j < image_width_bytes);
+                    }
+                }
+                else {
+                    j = 0;
+                    if (0 < image_width_bytes) {
+                        while (true) {
+                            *(sbyte*)(((nint)iip) + j) = 0;
+                            j++;
+                            if (j >= image_width_bytes) {
+                                break;
+                            }
+                        }
+                    }
+                }
+                iip = (iip + image_width_bytes);
+                i++;
+                if (i >= image_length) {
+                    break;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Clears every run of set bits shorter than limit, scanning MSB-first across sz bytes. A run
+    /// still open at the last byte is never measured, so it is kept.
+    /// </summary>
+    public static unsafe void _st_remove_runs(void* hBarcode, byte* in_ptr, uint sz, ushort limit) {
+        byte bitmask;
+        uint byte_ptr;
+        uint bit_ptr;
+        int uuLog_ptr0;
+        int k;
+        int only_zeros;
+        byte bitmask2;
+        bitmask2 = 128;
+        uuLog_ptr0 = 0;
+        only_zeros = 1;
+        k = 0;
+        byte_ptr = 0;
+        if (0 < sz) {
+            while (true) {
+                bitmask = 128;
+                bit_ptr = 0;
+                while (true) {
+                    // While k is positive the loop is in clearing mode. Each step clears one bit
+                    // and counts k down.
+                    int prev_k = k;
+                    k--;
+                    if (prev_k <= 0) {
+                        if (only_zeros != 0) {
+                            if ((*(byte*)(((nint)in_ptr) + byte_ptr) & bitmask) != 0) {
+                                only_zeros = 0;
+                                uuLog_ptr0 = (int)((byte_ptr * 8) + bit_ptr);
+                            }
+                            else {
+                                // bitmask2 remembers the mask of the latest clear bit before a run
+                                // starts. The rewind below depends on it.
+                                bitmask2 = bitmask;
+                            }
+                        }
+                        else {
+                            if ((*(byte*)(((nint)in_ptr) + byte_ptr) & bitmask) == 0) {
+                                int new_k;
+                                // The run length is the current bit position minus the run's first
+                                // bit. For example, a run starting at bit 10 that ends at a clear
+                                // bit 12 has length 2.
+                                new_k = (int)((uint)((byte_ptr << 3) - uuLog_ptr0 + bit_ptr));
+                                // A short run rewinds the position to one bit before its start.
+                                // The shift and increment at the bottom of the loop then move onto
+                                // the run's first bit, and the next new_k bits are cleared.
+                                if (new_k < limit) {
+                                    int new_log_ptr;
+                                    new_log_ptr = uuLog_ptr0 - 1;
+                                    byte_ptr = (uint)(new_log_ptr / 8);
+                                    bit_ptr = (uint)(new_log_ptr % 8);
+                                    bitmask = bitmask2;
+                                    k = new_k;
+                                }
+                                else {
+                                    bitmask2 = bitmask;
+                                }
+                                only_zeros = 1;
+                            }
+                        }
+                    }
+                    else {
+                        *(sbyte*)(((nint)in_ptr) + byte_ptr) = (sbyte)(~bitmask & *(byte*)(((nint)in_ptr) + byte_ptr));
+                    }
+                    bitmask = (byte)(bitmask >> 1);
+                    bit_ptr++;
+                    if (bit_ptr >= 8) {
+                        break;
+                    }
+                }
+                byte_ptr++;
+                if (byte_ptr >= sz) {
+                    break;
+                }
+            }
+        }
+    }
+    /// <summary>
+    /// Counts how many of the 4 neighbours (left, right, up, down) of one pixel are set, giving 0
+    /// to 4. The pixel is given as a byte index plus a single-bit mask, where 128 is the leftmost
+    /// pixel in that byte.
+    /// </summary>
+    public static unsafe int _st_speckle_sample(void* hBarcode, byte* image, int image_width_bytes, int image_length, int row, int @byte, int bit) {
+        int nb = 0;
+        int bitmask;
+        int ptr;
+        // The left neighbour is skipped only at byte 0 with bit 0. A left neighbour at bit 128
+        // sits in the previous byte as bit 1.
+        if (@byte != 0 | bit != 0) {
+            if (bit == 128) {
+                ptr = @byte - 1;
+                bitmask = 1;
+            }
+            else {
+                bitmask = bit << 1;
+                ptr = @byte;
+            }
+            if ((*(byte*)((image_width_bytes * row + ptr) + ((nint)image)) & bitmask) != 0) {
+                nb = 1;
+            }
+        }
+        // A right neighbour at bit 1 is taken from the next byte's bit 128.
+        if (@byte < image_width_bytes | bit > 1) {
+            if (bit == 1) {
+                ptr = @byte + 1;
+                bitmask = 128;
+            }
+            else {
+                bitmask = bit / 2;
+                ptr = @byte;
+            }
+            if ((*(byte*)((image_width_bytes * row + ptr) + ((nint)image)) & bitmask) != 0) {
+                nb++;
+            }
+        }
+        // The top and bottom rows have no neighbour on one side and only count three directions.
+        if (row != 0 && (*(byte*)((((row - 1) * image_width_bytes) + ((nint)image)) + @byte) & bit) != 0) {
+            nb++;
+        }
+        if (row < (image_length - 1) && (*(byte*)((((row + 1) * image_width_bytes) + ((nint)image)) + @byte) & bit) != 0) {
+            nb++;
+        }
+        return nb;
+    }
+    /// <summary>
+    /// Turns one stored row into run lengths in out_ptr and returns how many runs it wrote. It
+    /// returns 0 if the row is rejected or the temporary buffer cannot be allocated.
+    /// </summary>
+    public static unsafe int makeRowRuns(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int start, int end) {
+        byte* bmp32_ptr;
+        byte* tempLine;
+        // Rows outside the selected y range are only rejected when the value at this offset is
+        // zero. When it is non-zero, every row is run-encoded.
+        if ((*(int*)(((nint)hBarcode) + 1426752)) == 0) {
+            if (line < (*(int*)(((nint)hBarcode) + 672788)) || line > (*(int*)(((nint)hBarcode) + 672780))) {
+                return 0;
+            }
+        }
+        bmp32_ptr = (byte*)(*(int*)(((nint)pBitmap) + 20) + ((*(int*)(((nint)pBitmap) + 12)) * line));
+        tempLine = (byte*)malloc((uint)(*(int*)(((nint)pBitmap) + 4)));
+        if (tempLine == null) {
+            return 0;
+        }
+        afi(hBarcode, pBitmap, bmp32_ptr, tempLine, start, end);
+        int lenParray = afh(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 4)), out_ptr, 1);
+        // tempLine is freed before returning on every path after a successful malloc.
+        free(tempLine);
+        return lenParray;
+    }
+    public static unsafe int makeColumnRuns(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int start, int end) {
+        // The buffer is sized to the sum of both bitmap fields, so either dimension fits.
+        byte* tempLine = (byte*)malloc((uint)((*(int*)(((nint)pBitmap) + 4)) + (*(int*)(((nint)pBitmap) + 8))));
+        if (tempLine == null) {
+            return 0;
+        }
+        afk(hBarcode, pBitmap, tempLine, line, start, end);
+        int lenParray = afh(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 8)), out_ptr, 0);
+        free(tempLine);
+        return lenParray;
+    }
+    /// <summary>
+    /// Mode 5 encodes rows and mode 10 encodes columns. Any other mode yields 0 runs and skips the
+    /// reversal and the cache.
+    /// </summary>
+    public static unsafe int makeRunsForLine(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int bUseCache, int start, int end) {
+        int lenParray;
+        switch (*(ushort*)(((nint)hBarcode) + 276)) {
+            case 5: {
+                lenParray = makeRowRuns(hBarcode, pBitmap, line, out_ptr, start, end);
+                break;
+            }
+            case 10: {
+                lenParray = makeColumnRuns(hBarcode, pBitmap, line, out_ptr, start, end);
+                break;
+            }
+            default: {
+                return 0;
+            }
+        }
+        // Reversal happens before caching, so cached runs are already in their final order.
+        if ((*(ushort*)(((nint)hBarcode) + 842)) != 0) {
+            _st_reverse_runs(out_ptr, lenParray);
+        }
+        if (bUseCache != 0 && (*(byte*)(((nint)hBarcode) + 3057140)) != 0) {
+            afr(hBarcode, out_ptr, lenParray, line);
+        }
+        return lenParray;
+    }
+    public static unsafe int _st_make_runs(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int bUseCache) {
+        return _st_make_runs_ex(hBarcode, pBitmap, line, out_ptr, bUseCache, -1, -1);
+    }
+    /// <summary>
+    /// Builds column runs along a slanted line. It starts at the last stored row and moves one row
+    /// per step toward the first row.
+    /// </summary>
+    public static unsafe int makeSkewedColumnRuns(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int start, int end) {
+        ushort cmt;
+        int curr_word;
+        int curr_start;
+        byte curr_pixel;
+        int wi;
+        int imgWidthbytes;
+        int imgWidth;
+        byte* endPtr;
+        byte* imgStart;
+        byte* scanLine;
+        byte bInvert;
+        byte tInvert;
+        byte enlargeFlag;
+        byte lineMask;
+        int ptr_running;
+        byte* ptr_word;
+        int count;
+        uint cBtmByte;
+        int skew;
+        byte cutoff;
+        count = 1;
+        bInvert = 0;
+        skew = *(int*)(((nint)hBarcode) + 1426752);
+        // The skew table is indexed by the magnitude of the skew. The sign only picks the
+        // direction in which the bit column moves.
+        tInvert = *(byte*)(((nint)hBarcode) + System.Math.Abs(skew) + 1426774);
+        if (skew < 0) {
+            count = -1;
+        }
+        cmt = (ushort)((128 >> (line % 8)));
+        cBtmByte = (uint)(line / 8);
+        enlargeFlag = (byte)1;
+        lineMask = tInvert;
+        ptr_running = 0;
+        curr_pixel = 128;
+        imgStart = (byte*)(*(int*)(((nint)pBitmap) + 20));
+        imgWidthbytes = *(int*)(((nint)pBitmap) + 12);
+        imgWidth = *(int*)(((nint)pBitmap) + 8);
+        endPtr = imgStart + imgWidth * imgWidthbytes;
+        ptr_word = endPtr + imgWidthbytes;
+        curr_word = 0;
+        for (wi = 0; wi < imgWidth; ++wi) {
+            imgWidthbytes = *(int*)(((nint)pBitmap) + 12);
+            ptr_word = (ptr_word - imgWidthbytes);
+            cutoff = 0;
+            if (cBtmByte < (uint)imgWidthbytes) {
+                // The address is checked against the image bounds. If it falls outside, the pixel
+                // is treated as clear.
+                scanLine = (ptr_word - imgWidthbytes) + cBtmByte;
+                if (scanLine >= imgStart && scanLine < endPtr) {
+                    cutoff = (byte)((*(scanLine)) & cmt);
+                }
+            }
+            // Runs alternate between clear and set, starting with clear. The first entry is
+            // therefore the length of the leading clear run and may be 0.
+            if (enlargeFlag != 0) {
+                if (cutoff != 0) {
+                    curr_start = wi - ptr_running;
+                    ptr_running = wi;
+                    *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)curr_start;
+                    curr_word++;
+                    enlargeFlag = 0;
+                }
+            }
+            else {
+                if (cutoff == 0) {
+                    curr_start = wi - ptr_running;
+                    ptr_running = wi;
+                    *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)curr_start;
+                    curr_word++;
+                    enlargeFlag = 1;
+                }
+            }
+            // Wherever the mask bit for this step is set, the sampled column moves by one bit.
+            // Each byte boundary is crossed, but the column never goes past the first or last byte
+            // of the row.
+            if ((curr_pixel & lineMask) != 0) {
+                if (count > 0) {
+                    cmt = (ushort)((uint)cmt >> 1);
+                    if (cmt == 0 && (int)cBtmByte < (*(int*)(((nint)pBitmap) + 12) - 1)) {
+                        cBtmByte++;
+                        cmt = 128;
+                    }
+                }
+                else {
+                    cmt = (ushort)((uint)cmt << 1);
+                    if ((ushort)(cmt & 256) != 0 && cBtmByte > 0) {
+                        cBtmByte--;
+                        cmt = 1;
+                    }
+                }
+            }
+            curr_pixel = (byte)((uint)curr_pixel >> 1);
+            if (curr_pixel == 0) {
+                curr_pixel = 128;
+                // If this flag is set, the mask alternates every 8 steps between the table value
+                // and 0. During the zero phase the column does not move.
+                if ((*(int*)(((nint)hBarcode) + 1426756)) != 0) {
+                    bInvert = (byte)(bInvert == 0 ? 1 : 0);
+                    lineMask = (byte)((bInvert == 0) ? tInvert : 0);
+                }
+            }
+        }
+        *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)((ushort)(*(int*)(((nint)pBitmap) + 8)) - ((ushort)ptr_running));
+        return (curr_word + 1);
+    }
+    /// <summary>
+    /// Encodes a row by 2-of-3 majority over the row and the rows three strides above and below.
+    /// This suppresses single-row noise.
+    /// </summary>
+    public static unsafe int makeMajorityRowRuns(void* hBarcode, tagBITMAP* pBitmap, byte* in_ptr, ushort* out_ptr, int start, int end) {
+        uint curr;
+        byte* startLine;
+        byte* lastLine;
+        uint lastLineLen;
+        int nextLineLen;
+        byte* rightLine_ptr;
+        int move0;
+        byte tempBit;
+        uint cutoff;
+        uint curr_word;
+        int last_start;
+        uint i;
+        int rv;
+        uint yCount;
+        byte enlargeFlag;
+        enlargeFlag = 1;
+        curr_word = 0;
+        move0 = 0;
+        lastLineLen = (uint)(*(int*)(((nint)pBitmap) + 4));
+        yCount = (uint)(*(int*)(((nint)pBitmap) + 12));
+        nextLineLen = (int)yCount * 3;
+        startLine = (in_ptr - nextLineLen);
+        lastLine = (in_ptr + nextLineLen);
+        curr = 0;
+        rightLine_ptr = (byte*)(*(int*)(((nint)pBitmap) + 20));
+        // Returns 0 when either neighbour row would fall outside the bitmap. Rows near the edges
+        // therefore give no runs.
+        if (startLine < rightLine_ptr) {
+            return 0;
+        }
+        if (lastLine >= rightLine_ptr + (*(int*)(((nint)pBitmap) + 8)) * (int)yCount) {
+            return 0;
+        }
+        i = 0;
+        if (0u < yCount) {
+            while (true) {
+                tempBit = 128;
+                last_start = 0;
+                while (curr < lastLineLen) {
+                    // Each term is either 0 or tempBit, so a sum above tempBit means at least two
+                    // rows are set. For example, with tempBit 32 two set rows give 64, which is
+                    // greater than 32.
+                    cutoff = (uint)(((*(lastLine)) & tempBit) + ((*(in_ptr)) & tempBit) + ((*(startLine)) & tempBit));
+                    if (enlargeFlag != 0) {
+                        if (cutoff > tempBit) {
+                            rv = (int)curr - move0;
+                            move0 = (int)curr;
+                            *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)rv;
+                            curr_word++;
+                            // Output stops at lastLineLen entries. This return skips the closing
+                            // entry, so out_ptr needs at least that many slots.
+                            if (curr_word >= lastLineLen) {
+                                return (int)lastLineLen;
+                            }
+                            enlargeFlag = 0;
+                        }
+                    }
+                    else {
+                        if (cutoff <= tempBit) {
+                            rv = (int)curr - move0;
+                            move0 = (int)curr;
+                            *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)rv;
+                            curr_word++;
+                            enlargeFlag = 1;
+                            if (curr_word >= lastLineLen) {
+                                return (int)lastLineLen;
+                            }
+                        }
+                    }
+                    tempBit = (byte)((uint)tempBit >> 1);
+                    last_start++;
+                    curr++;
+                    if (last_start >= 8) {
+                        break;
+                    }
+                }
+                i++;
+                in_ptr = (in_ptr + 1);
+                startLine = (startLine + 1);
+                lastLine = (lastLine + 1);
+                if (i >= yCount) {
+                    break;
+                }
+            }
+        }
+        *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)(((ushort)lastLineLen) - ((ushort)move0));
+        return (int)curr_word + 1;
+    }
+    /// <summary>
+    /// Frees every cached node and its run array, then empties the list head. Any pointers returned
+    /// by runCacheFind become invalid.
+    /// </summary>
+    public static unsafe void _st_runCacheClear(void* hBarcode) {
+        rundata* next;
+        rundata* curr;
+        curr = (rundata*)(*(int*)(((nint)hBarcode) + 1426800));
+        if (curr != null) {
+            do {
+                next = (rundata*)(*(int*)(((nint)curr) + 12));
+                free((void*)(*(int*)(((nint)curr) + 0)));
+                free(curr);
+                curr = next;
+            } while (next != null);
+        }
+        *(int*)(((nint)hBarcode) + 1426800) = 0;
+    }
+    /// <summary>
+    /// Looks up cached runs for a row. It returns a pointer into the cache, not a copy, and writes
+    /// the run count to pLength. If nothing matches it returns null and pLength is left unchanged.
+    /// </summary>
+    public static unsafe ushort* runCacheFind(void* hBarcode, int row, int* pLength) {
+        rundata* next;
+        rundata* curr;
+        curr = (rundata*)(*(int*)(((nint)hBarcode) + 1426800));
+        if (curr != null) {
+            next = (rundata*)(*(int*)(((nint)curr) + 12));
+            while (next != null) {
+                if ((*(int*)(((nint)curr) + 8)) == row) {
+                    *pLength = (*(int*)(((nint)curr) + 4));
+                    return (ushort*)(*(int*)(((nint)curr) + 0));
+                }
+                curr = next;
+                next = (rundata*)(*(int*)(((nint)curr) + 12));
+            }
+        }
+        return null;
+    }
+    /// <summary>
+    /// Maps a column to the row it falls on under the current skew. For example, with skew 2,
+    /// column 100 and a zero divisor field, the result is row - 200/8, which is row - 25. The
+    /// result is truncated when converted to uint.
+    /// </summary>
+    public static unsafe uint _st_rowMap(void* hBarcode, uint col, uint row) {
+        ushort revbits;
+        revbits = (*(ushort*)(((nint)hBarcode) + 842));
+        // When this field is non-zero, columns are mirrored by subtracting them from its value.
+        if (revbits != 0) {
+            col = ((uint)revbits - col);
+        }
+        return (uint)(row - (((*(int*)(((nint)hBarcode) + 1426752)) * ((double)((uint)col))) / (((*(int*)(((nint)hBarcode) + 1426756)) + 1) * 8.0)));
+    }
+    /// <summary>
+    /// Returns 0 only if all 8 parity characters equal 101 and the weighted sum is a multiple of
+    /// 10. Otherwise it returns -1.
+    /// </summary>
+    public static unsafe int verifyEvenParityChecksum(void* hBarcode, sbyte* barcode, sbyte* parity) {
+        int index;
+        int checkSum;
+        checkSum = 0;
+        index = 0;
+        while (true) {
+            if ((*(sbyte*)(((nint)parity) + index)) != 101) {
+                break;
+            }
+            if (++index >= 8) {
+                // Even positions are weighted 3 and odd positions 1. For example, 0,1,2,3,4,5,6,5
+                // gives 3*(0+2+4+6) + (1+3+5+5) = 36 + 14 = 50, which is valid.
+                for (index = 0; index < 8; ++index) {
+                    if (index % 2 != 0) {
+                        checkSum = ((((*(sbyte*)(((nint)barcode) + index)) + checkSum) - 48));
+                    }
+                    else {
+                        checkSum = ((((*(sbyte*)(((nint)barcode) + index)) - 48) * 3) + checkSum);
+                    }
+                }
+                int cSumType;
+                cSumType = -1;
+                if (checkSum % 10 == 0) {
+                    // ~(-1) is 0, so success is signalled by 0 rather than 1.
+                    cSumType = ~cSumType;
+                }
+                return cSumType;
+            }
+        }
+        return -1;
+    }
+    /// <summary>
+    /// Searches 20 table entries of 4 widths for an exact match with the first 4 runs. It returns
+    /// the entry index or -1.
+    /// </summary>
+    public static unsafe int findUpcPattern(void* hBarcode, int* upc_table, ushort* runs) {
+        int index;
+        int dIndex;
+        int* iter;
+        dIndex = 0;
+        while (true) {
+            index = 0;
+            iter = upc_table;
+            while ((*(iter)) == (ushort)(*(ushort*)(((nint)runs) + (index * 2)))) {
+                index++;
+                iter = (iter + 1);
+                if (index >= 4) {
+                    break;
+                }
+            }
+            if (index == 4) {
+                return dIndex;
+            }
+            if (++(dIndex) >= 20) {
+                break;
+            }
+            upc_table = (upc_table + 4);
+        }
+        return -1;
+    }
+    /// <summary>
+    /// Odd rows try agc first and even rows try agd first, then each falls back to the other.
+    /// Results 0 to 9 are reported through even_ch, and results of 10 and above through odd_ch as
+    /// retval % 10.
+    /// </summary>
+    public static unsafe int decodeUpcDigit(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int* even_ch, int* odd_ch) {
+        int retval;
+        if ((iRow & 1) != 0) {
+            retval = agc(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+            if (retval < 0) {
+                retval = agd(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+            }
+        }
+        else {
+            retval = agd(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+            if (retval < 0) {
+                retval = agc(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+            }
+        }
+        if (retval < 0) {
+            *odd_ch = -1;
+            *even_ch = -1;
+            return -1;
+        }
+        if (retval < 10) {
+            *even_ch = retval;
+            *odd_ch = -1;
+        }
+        else {
+            *even_ch = -1;
+            *odd_ch = (retval % 10);
+        }
+        return retval;
+    }
+    /// <summary>
+    /// Returns the first table entry whose 4 widths, scaled by the module size, match the runs
+    /// starting at index. It returns -1 if none match.
+    /// </summary>
+    public static unsafe int matchUpcPattern(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int table_size) {
+        ushort elem_count;
+        ushort subelem_count;
+        int idx;
+        float tval;
+        elem_count = 0;
+        if (0 < table_size) {
+            idx = 0;
+            while (true) {
+                subelem_count = 0;
+                while (true) {
+                    tval = ((*(upc_table + (idx * 4 + subelem_count))) * iModuleSize);
+                    // A zero width acts as a wildcard. Otherwise a run must lie within 0.4 modules
+                    // plus 0.5 of the scaled width. For example, with module 3 and width 2 the
+                    // expected value is 6, so runs from 4.3 to 7.7 are accepted.
+                    if (tval != 0.0f && (subelem_count + index >= length || !((float)(System.Math.Abs((double)(tval - (ushort)(*(ushort*)(((nint)runs) + ((subelem_count + index) * 2)))))) <= (float)(iModuleSize * 0.4) + 0.5f))) {
+                        break;
+                    }
+                    if (++subelem_count >= 4) {
+                        return elem_count;
+                    }
+                }
+                elem_count++;
+                idx = elem_count;
+                if (idx >= table_size) {
+                    break;
+                }
+            }
+        }
+        return -1;
+    }
+}
