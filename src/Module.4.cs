@@ -2,7 +2,7 @@
 /// Holds the width-pattern lookup for one symbol character. The class has no fields, so calls share
 /// nothing except the memory s points to.
 /// </summary>
-internal class Module {
+internal partial class Module {
     /// <summary>
     /// Maps eight element widths, read from s[0] through s[7], to a codeword value in 0..928, or to
     /// -1 when the sequence is not in the table. s must not be null and must point to at least
