@@ -512,6 +512,25 @@ internal partial class Module
     }
 
     /// <summary>
+    /// Appends n bytes of a symbol's data to UTF-8 text as Encoding says: 0 as UTF-8 when they
+    /// are valid UTF-8 and else one ISO 8859-1 character each, 1 always ISO 8859-1, 2 always as
+    /// they are.
+    /// </summary>
+    public static unsafe void _st_add_bytes(void* hBarcode, byte* text, byte* bytes, int n)
+    {
+        int encoding = *(int*)(*(int*)((byte*)hBarcode + 4) + 164);
+        sbyte* copy = (sbyte*)malloc((uint)n + 1);
+        for (int i = 0; i < n; i++)
+            copy[i] = (sbyte)bytes[i];
+        copy[n] = 0;
+        if (encoding == 2 || (encoding == 0 && _st_is_utf8(copy) != 0))
+            strcat((sbyte*)text, copy);
+        else
+            _st_encode_add_str_utf8(text, copy);
+        free(copy);
+    }
+
+    /// <summary>
     /// 1 when a result may be reported: no unread (wildcard) character, MinLength (unless flag 2),
     /// MaxLength, ReadNumeric (digits only) and Pattern.
     /// </summary>
