@@ -73,9 +73,10 @@ internal partial class Module
         int kpos = pos;
         int end, after;
         bool aligned = true;
+        bool damaged = false;
         while (true)
         {
-            int ch = k0 + 9 <= length ? _st_code39_decode(runs + k0, charWidth) : -1;
+            int ch = !damaged && k0 + 9 <= length ? _st_code39_decode(runs + k0, charWidth) : -1;
             bool beside = false;
             if (ch < 0 && count > 0)
             {
@@ -110,6 +111,7 @@ internal partial class Module
                 if (next < 0)
                     return 0;
                 k0 = next;
+                damaged = false;
                 continue;
             }
             if (closed || (text[0] != '*' && (k0 + 9 >= length || runs[k0 + 9] >= quiet)))
@@ -122,10 +124,9 @@ internal partial class Module
             }
             if (k0 + 19 >= length)
                 return 0;
-            // A character much wider or narrower than those before cannot belong to the symbol.
-            if (aligned && CheckNextCharacterWidth(hBarcode, null, runs, (uint)i, (uint)k0, count, (uint)length) != 0)
-                return 0;
-            kpos = symbolEnd + runs[k0 + 9];
+            // A next character much wider or narrower than those before is damaged on this line.
+            damaged = aligned && CheckNextCharacterWidth(hBarcode, null, runs, (uint)i, (uint)k0, count, (uint)length) != 0;
+            kpos = symbolEnd + (damaged ? (int)(module + 0.5) : runs[k0 + 9]);
             k0 += 10;
         }
         int first = text[0] == '*' ? 1 : 0;

@@ -39,16 +39,24 @@ internal partial class Module
             {
                 if (pageNo != 0 && pageNo != page)
                     continue;
-                if (pages > 1)
-                    image.SelectActiveFrame(FrameDimension.Page, page - 1);
-                using (Bitmap bmp = new Bitmap(image))
+                int rc;
+                try
                 {
-                    BitmapData data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
-                    int rc = _st_read_bits(hBarcode, (byte*)data.Scan0, data.Stride, bmp.Width, bmp.Height, 32, null, 0, page);
-                    bmp.UnlockBits(data);
-                    if (rc < 0)
-                        return rc;
+                    if (pages > 1)
+                        image.SelectActiveFrame(FrameDimension.Page, page - 1);
+                    using (Bitmap bmp = new Bitmap(image))
+                    {
+                        BitmapData data = bmp.LockBits(new Rectangle(0, 0, bmp.Width, bmp.Height), ImageLockMode.ReadOnly, PixelFormat.Format32bppArgb);
+                        rc = _st_read_bits(hBarcode, (byte*)data.Scan0, data.Stride, bmp.Width, bmp.Height, 32, null, 0, page);
+                        bmp.UnlockBits(data);
+                    }
                 }
+                catch (Exception)
+                {
+                    rc = -1;
+                }
+                if (rc < 0)
+                    return rc;
             }
         }
         return _st_hand_out(hBarcode, bar_codes, bar_codes_type);
@@ -559,9 +567,9 @@ internal partial class Module
     /// <summary>
     /// Chooses the page's results: mode 1 keeps those read on at least PrefOccurrence lines,
     /// mode 0 those read on MinOccurrence (2D reads always count); then one of each value unless
-    /// AllowDuplicateValues, and only the most read unless MultipleRead. Returns 0 and changes
-    /// nothing when none is kept; otherwise frees the others and sorts the kept ones top to
-    /// bottom, left to right.
+    /// AllowDuplicateValues, and only the most read unless MultipleRead. Mode 1 returns 0 and
+    /// changes nothing when none is kept; otherwise the others are freed and the kept ones sorted
+    /// top to bottom, left to right.
     /// </summary>
     public static unsafe int aiq(void* hBarcode, int mode)
     {
@@ -587,7 +595,7 @@ internal partial class Module
             if (keep[i] && (best < 0 || *(int*)(r + 24) > *(int*)(*(int*)(h + 872 + 4 * best) + 24)))
                 best = i;
         }
-        if (best < 0)
+        if (best < 0 && mode != 0)
             return 0;
         int kept = first;
         for (int i = first; i < count; i++)
