@@ -78,14 +78,8 @@ public class ReadingTests
     [Fact]
     public void TwoBarcodesOnOnePageComeTopToBottom()
     {
-        using (var page = new Bitmap(200, 100))
+        using (var page = TwoOnAPage("c39_other.png"))
         {
-            using (var g = Graphics.FromImage(page))
-            {
-                g.Clear(Color.White);
-                g.DrawImageUnscaled(Image.FromFile(Reading.Data("c39_other.png")), 30, 50);
-                g.DrawImageUnscaled(Image.FromFile(Reading.Data("c39.png")), 0, 0);
-            }
             var reader = Reading.Only("Code39");
             Assert.Equal(2, reader.ScanBarCodeFromBitmap(page));
             Assert.Equal("ABC-123", reader.GetBarString(1));
@@ -104,6 +98,53 @@ public class ReadingTests
         Assert.Equal(1, reader.ScanBarCode(Reading.Data("c39.png")));
         reader.SetScanRect(new Rectangle(-1, 0, 0, 0));
         Assert.Equal(1, reader.ScanBarCode(Reading.Data("c39.png")));
+    }
+
+    static Bitmap TwoOnAPage(string second)
+    {
+        var page = new Bitmap(200, 100);
+        using (var g = Graphics.FromImage(page))
+        {
+            g.Clear(Color.White);
+            g.DrawImageUnscaled(Image.FromFile(Reading.Data("c39.png")), 0, 0);
+            g.DrawImageUnscaled(Image.FromFile(Reading.Data(second)), 30, 50);
+        }
+        return page;
+    }
+
+    [Fact]
+    public void OccurrenceDuplicateAndMultipleReadRules()
+    {
+        var reader = Reading.Only("Code39");
+        using (var page = TwoOnAPage("c39.png"))
+        {
+            Assert.Equal(2, reader.ScanBarCodeFromBitmap(page));
+            reader.AllowDuplicateValues = 0;
+            Assert.Equal(1, reader.ScanBarCodeFromBitmap(page));
+        }
+        using (var page = TwoOnAPage("c39_other.png"))
+        {
+            reader.MultipleRead = 0;
+            Assert.Equal(1, reader.ScanBarCodeFromBitmap(page));
+            reader.MultipleRead = 1;
+            reader.MinOccurrence = 30;
+            reader.PrefOccurrence = 40;
+            Assert.Equal(0, reader.ScanBarCodeFromBitmap(page));
+        }
+    }
+
+    [Fact]
+    public void AQuietZoneIsNeededBeforeTheSymbol()
+    {
+        using (var bitmap = new Bitmap(Reading.Data("c39.png")))
+        {
+            using (var g = Graphics.FromImage(bitmap))
+                g.FillRectangle(Brushes.Black, 4, 0, 3, 44);
+            var reader = Reading.Only("Code39");
+            Assert.Equal(0, reader.ScanBarCodeFromBitmap(bitmap));
+            reader.QuietZoneSize = 2;
+            Assert.Equal(1, reader.ScanBarCodeFromBitmap(bitmap));
+        }
     }
 
     [Fact]
