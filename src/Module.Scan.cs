@@ -105,21 +105,25 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Grey level of one colour pixel.
+    /// Grey level of one colour pixel: its luminance, or with ColorProcessingLevel 1 and above
+    /// its darkest channel.
     /// </summary>
     public static unsafe byte _st_grey_of(void* hBarcode, int r, int g, int b)
     {
+        if (*(int*)(*(int*)((byte*)hBarcode + 4) + 192) > 0)
+            return (byte)Math.Min(r, Math.Min(g, b));
         return (byte)((r * 299 + g * 587 + b * 114) / 1000);
     }
 
     /// <summary>
-    /// Makes the 1-bit page from a grey page (top row first): a pixel darker than ColorThreshold
-    /// is black, and 0 chooses the threshold from the page. The page is stored bottom-up, a set
-    /// bit black, its width padded with white to a multiple of 32.
+    /// Makes the 1-bit page from a grey page (top row first), cleaned by _st_clean_grey: a pixel
+    /// darker than ColorThreshold is black, and 0 chooses the threshold from the page. The page
+    /// is stored bottom-up, a set bit black, its width padded with white to a multiple of 32.
     /// </summary>
     public static unsafe int _st_read_grey_page(void* hBarcode, byte* grey, int width, int height, int page)
     {
         byte* p = (byte*)*(int*)((byte*)hBarcode + 4);
+        _st_clean_grey(hBarcode, grey, width, height);
         int threshold = *(int*)(p + 116);
         if (threshold <= 0)
             threshold = _st_auto_threshold(grey, width * height);
@@ -184,9 +188,13 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Reads one 1-bit page: polarity, scan rectangle, then each direction of ScanDirection
-    /// (1 left to right, 2 right to left, 4 top to bottom, 8 bottom to top) line by line, every
-    /// LineJump lines; the 2D readers finish after the scan, and the results of the page are chosen.
+    /// Reads one 1-bit page: polarity, scan rectangle, clean-up (_st_clean_page), then each
+    /// direction of ScanDirection (1 left to right, 2 right to left, 4 top to bottom, 8 bottom to
+    /// top) line by line, every LineJump lines; with NoiseReduction the page is first filtered
+    /// along the bars each kind of line reads (_STNoiseReductionA). Rows are then read again along
+    /// lines slanted 1/16, -1/16, 2/16 ... up to SkewTolerance/16 (8 at most), every SkewLineJump
+    /// lines (0: LineJump). The 2D readers finish after the scan, and the results of the page are
+    /// chosen. The page's buffer is given back as it came.
     /// </summary>
     public static unsafe int _st_read_page(void* hBarcode, tagBITMAP* pBitmap, int page)
     {
@@ -195,6 +203,8 @@ internal partial class Module
         int width = *(int*)((byte*)pBitmap + 4);
         int height = *(int*)((byte*)pBitmap + 8);
         int trueWidth = *(int*)(h + 3058916);
+        int page0 = pBitmap->pRow;
+        tagBITMAP* turned = (tagBITMAP*)(h + 3059300);
         *(int*)(h + 3058880) = page;
         *(int*)(h + 3058884) = (int)pBitmap;
         *(int*)(h + 3058888) = height;
@@ -209,6 +219,15 @@ internal partial class Module
             _st_select_scan_rect(hBarcode, (byte*)pBitmap->pRow, trueWidth, pBitmap->biWidth, 1, height, -1, 0, 0, 0, 0);
         else
             _st_select_scan_rect(hBarcode, (byte*)pBitmap->pRow, trueWidth, pBitmap->biWidth, 1, height, *(int*)(h + 3058896), *(int*)(h + 3058900), *(int*)(h + 3058904), *(int*)(h + 3058908), *(int*)(h + 3058912));
+        _st_clean_page(hBarcode, pBitmap);
+        for (int s = 0; s <= 8; s++)
+        {
+            // Skew mask s: s bits spread over the byte, one move of the column at each.
+            int mask = 0;
+            for (int j = 0; j < 8; j++)
+                mask |= (j + 1) * s / 8 > j * s / 8 ? 128 >> j : 0;
+            *(byte*)(h + 1426774 + s) = (byte)mask;
+        }
         *(int*)(h + 864) = *(int*)(h + 860);
         int lineJump = Math.Max(1, *(int*)(p + 0));
         int directions = *(int*)(p + 100);
@@ -216,23 +235,50 @@ internal partial class Module
         {
             if ((directions & code) == 0)
                 continue;
-            *(ushort*)(h + 276) = (ushort)(code <= 2 ? 5 : 10);
+            ushort kind = (ushort)(code <= 2 ? 5 : 10);
+            *(ushort*)(h + 276) = kind;
             *(ushort*)(h + 842) = (ushort)(code == 2 ? width : code == 8 ? height : 0);
             *(int*)(h + 1426916) = code;
             *(int*)(h + 1426764) = width - 1;
-            *(byte*)(h + 3058893) = 0;
-            _st_runCacheClear(hBarcode);
-            int lines = code <= 2 ? height : trueWidth;
-            for (int line = 0; line < lines && _STTimeout(hBarcode) == 0; line += lineJump)
+            // The first pass of each kind filters the page as it came.
+            if (*(int*)(p + 16) != 0 && ((code & 5) != 0 || (directions & (code >> 1)) == 0))
             {
-                ScanRowWithStreak(hBarcode, line, &code);
-                // With MultipleRead off, a barcode read on PrefOccurrence lines in a row ends the scan.
-                if (*(int*)(p + 12) == 0 && *(byte*)(h + 3058893) >= Math.Max(1, *(int*)(p + 8)))
+                if (*(byte*)(h + 1426772) != 0)
+                    free((void*)pBitmap->pRow);
+                pBitmap->pRow = page0;
+                *(byte*)(h + 1426772) = 0;
+                _STNoiseReductionA(hBarcode, pBitmap, kind);
+            }
+            int slants = kind == 5 ? 2 * Math.Min(Math.Max(*(int*)(p + 28), 0), 8) : 0;
+            if (slants > 0 && turned->pRow == 0)
+            {
+                // Skewed rows are read as slanted columns of the page turned a quarter.
+                *(int*)((byte*)turned + 4) = height;
+                *(int*)((byte*)turned + 8) = width;
+                turned->biWidth = (height + 7) >> 3;
+                turned->pRow = (int)_st_rotate_image(hBarcode, (byte*)pBitmap->pRow, width, height, 0);
+            }
+            for (int t = 0; t <= slants && directions != 0; t++)
+            {
+                *(int*)(h + 1426752) = (t + 1) / 2 * (t % 2 * 2 - 1);
+                *(int*)(h + 1426756) = t != 0 ? 1 : 0;
+                *(byte*)(h + 3058893) = 0;
+                _st_runCacheClear(hBarcode);
+                int jump = t != 0 && *(int*)(p + 156) > 0 ? *(int*)(p + 156) : lineJump;
+                int lines = code <= 2 ? height : trueWidth;
+                for (int line = 0; line < lines && _STTimeout(hBarcode) == 0; line += jump)
                 {
-                    directions = 0;
-                    break;
+                    ScanRowWithStreak(hBarcode, line, &code);
+                    // With MultipleRead off, a barcode read on PrefOccurrence lines in a row ends the scan.
+                    if (*(int*)(p + 12) == 0 && *(byte*)(h + 3058893) >= Math.Max(1, *(int*)(p + 8)))
+                    {
+                        directions = 0;
+                        break;
+                    }
                 }
             }
+            *(int*)(h + 1426752) = 0;
+            *(int*)(h + 1426756) = 0;
             if (*(int*)(p + 40) != 0 || *(int*)(p + 172) != 0)
                 _st_pdf417_finish(hBarcode);
         }
@@ -246,6 +292,12 @@ internal partial class Module
         if (*(int*)(p + 56) != 0)
             _st_qr_finish(hBarcode);
         _st_best_bet(hBarcode);
+        free((void*)turned->pRow);
+        turned->pRow = 0;
+        if (*(byte*)(h + 1426772) != 0)
+            free((void*)pBitmap->pRow);
+        pBitmap->pRow = page0;
+        *(byte*)(h + 1426772) = 0;
         return 0;
     }
 
@@ -711,7 +763,10 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Runs of one line of the current direction, from the run cache when asked and present.
+    /// Runs of one line of the current direction, from the run cache when asked and present. A
+    /// row is read along its slant while the skew at +1426752 is set (makeSkewedColumnRuns on the
+    /// page turned a quarter at +3059300), else with UseOverSampling as the majority of it and
+    /// its neighbours (makeMajorityRowRuns).
     /// </summary>
     public static unsafe int _st_make_runs_ex(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int bUseCache, int start, int end)
     {
@@ -728,6 +783,16 @@ internal partial class Module
                 return length;
             }
         }
-        return makeRunsForLine(hBarcode, pBitmap, line, out_ptr, bUseCache, start, end);
+        byte* h = (byte*)hBarcode;
+        if (*(ushort*)(h + 276) != 5 || (*(int*)(h + 1426752) == 0 && *(int*)(*(int*)(h + 4) + 96) == 0))
+            return makeRunsForLine(hBarcode, pBitmap, line, out_ptr, bUseCache, start, end);
+        int count = *(int*)(h + 1426752) != 0
+            ? makeSkewedColumnRuns(hBarcode, (tagBITMAP*)(h + 3059300), line, out_ptr, start, end)
+            : makeMajorityRowRuns(hBarcode, pBitmap, (byte*)pBitmap->pRow + line * pBitmap->biWidth, out_ptr, start, end);
+        if (*(ushort*)(h + 842) != 0)
+            _st_reverse_runs(out_ptr, count);
+        if (bUseCache != 0 && *(byte*)(h + 3057140) != 0)
+            afr(hBarcode, out_ptr, count, line);
+        return count;
     }
 }

@@ -497,9 +497,10 @@ internal partial class Module {
         bInvert = 0;
         skew = *(int*)(((nint)hBarcode) + 1426752);
         // The skew table is indexed by the magnitude of the skew. The sign only picks the
-        // direction in which the bit column moves.
+        // direction in which the bit column moves: a positive skew moves it toward column 0, as
+        // _st_rowMap and _st_normaliseRect take it.
         tInvert = *(byte*)(((nint)hBarcode) + System.Math.Abs(skew) + 1426774);
-        if (skew < 0) {
+        if (skew > 0) {
             count = -1;
         }
         cmt = (ushort)((128 >> (line % 8)));
