@@ -20,7 +20,7 @@ internal partial class Module
     /// +3058893 byte streak of rows that found, +3058896..+3058908 scan rectangle left, top,
     /// right, bottom as SetScanRect gives it (left -1: whole page), +3058912 its mapping mode,
     /// +3058916 page width, +3059000..+3059099 PDF417, +3059100..+3059199 QR Code,
-    /// +3059200..+3059299 XML, +3059300..+3059399 image clean-up.
+    /// +3059200..+3059299 XML, +3059300 tagBITMAP of the page turned a quarter (skewed rows).
     /// Settings (tagST_PROPERTIES, ints): +0 LineJump, +4 MinOccurrence, +8 PrefOccurrence,
     /// +12 MultipleRead, +16 NoiseReduction, +20 Despeckle, +24 QuietZoneSize, +28 SkewTolerance,
     /// +32 PageNo, +36 ReadCode39, +40 ReadPDF417, +44 ReadCode128, +48 ReadCode25, +52 ReadCode25ni,
