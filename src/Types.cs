@@ -46,10 +46,12 @@ internal struct tagpdf417Cluster { }
 [StructLayout(LayoutKind.Explicit, Size = 8)]
 internal struct tagFraction { }
 
-[StructLayout(LayoutKind.Explicit, Size = 8)]
-internal struct XMLSTR
+/// <summary>Text read from an XML file: +0 length, +4 the text (8192 bytes, NUL-terminated).</summary>
+[StructLayout(LayoutKind.Explicit, Size = 8196)]
+internal unsafe struct XMLSTR
 {
     [FieldOffset(0)] public int len;
+    [FieldOffset(4)] public fixed sbyte text[8192];
 }
 
 /// <summary>18 P words, then four S-boxes of 256 words.</summary>
