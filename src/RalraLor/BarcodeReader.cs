@@ -184,6 +184,9 @@ namespace RalraLor
             SetProperties();
             int result = Module.STProcessXML(this.m_hBarcode, pInFileName, pOutFileName, 1);
             GetProperties();
+            // The batch's reads replaced the last scan's results, so the reader holds none.
+            this.m_nBarCount = 0;
+            this.m_ResultIndex = 0;
             Marshal.FreeHGlobal(unmanagedPointer);
             Marshal.FreeHGlobal(ptrToNativeString);
 
