@@ -559,9 +559,9 @@ internal partial class Module
     /// <summary>
     /// Chooses the page's results: mode 1 keeps those read on at least PrefOccurrence lines,
     /// mode 0 those read on MinOccurrence (2D reads always count); then one of each value unless
-    /// AllowDuplicateValues, and only the most read unless MultipleRead. Returns 0 and changes
-    /// nothing when none is kept; otherwise frees the others and sorts the kept ones top to
-    /// bottom, left to right.
+    /// AllowDuplicateValues, and only the most read unless MultipleRead. Returns 0 when none is
+    /// kept, changing nothing in mode 1 and freeing the page's reads in mode 0; otherwise frees
+    /// the others and sorts the kept ones top to bottom, left to right.
     /// </summary>
     public static unsafe int aiq(void* hBarcode, int mode)
     {
@@ -588,7 +588,14 @@ internal partial class Module
                 best = i;
         }
         if (best < 0)
+        {
+            if (mode == 0)
+            {
+                _st_freeTmpResults(hBarcode, first, count - 1);
+                *(int*)(h + 860) = first;
+            }
             return 0;
+        }
         int kept = first;
         for (int i = first; i < count; i++)
         {
