@@ -27,30 +27,6 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Reads the Code 39 symbols of one line: returns how many it recorded.
-    /// </summary>
-    public static unsafe int _st_code39(void* hBarcode, int nRow, ushort* runs, int length)
-    {
-        int found = 0;
-        int pos = runs[0];
-        int i = 1;
-        while (i + 9 < length)
-        {
-            int next = _st_code39_at(hBarcode, nRow, runs, length, i, pos);
-            if (next > i)
-            {
-                found++;
-                for (; i < next && i < length; i++)
-                    pos += runs[i];
-                continue;
-            }
-            pos += runs[i] + runs[i + 1];
-            i += 2;
-        }
-        return found;
-    }
-
-    /// <summary>
     /// Tries a symbol whose first bar is run i at position pos. A character's nine elements hold
     /// three wide ones; a character unreadable on this line is taken from the lines beside it
     /// (amt, ams), and the next one is then found by its position. Returns the run index after

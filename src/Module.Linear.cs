@@ -167,27 +167,6 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Reads the Codabar symbols of one line: returns how many it recorded.
-    /// </summary>
-    public static unsafe int _st_codabar(void* hBarcode, int nRow, ushort* runs, int length)
-    {
-        int found = 0;
-        int pos = runs[0];
-        for (int i = 1; i + 7 < length; i += 2)
-        {
-            int next = _st_codabar_at(hBarcode, nRow, runs, length, i, pos);
-            if (next > i)
-            {
-                found++;
-                for (; i < next; i++)
-                    pos += runs[i];
-            }
-            pos += runs[i] + runs[i + 1];
-        }
-        return found;
-    }
-
-    /// <summary>
     /// Tries a symbol whose first bar is run i at position pos: a start character A-D after a
     /// quiet zone, then characters of seven runs and a gap up to the next A-D with a quiet zone
     /// after it. The start and stop characters stay in the text. Returns the run index of the

@@ -375,25 +375,51 @@ internal partial class Module
             return 0;
         int found = 0;
         if (*(int*)(p + 36) != 0)
-            found += _st_code39(hBarcode, nRow, runs, length);
+            found += _st_walk_line(hBarcode, nRow, runs, length, 9, &_st_code39_at);
         if (*(int*)(p + 48) != 0 || *(int*)(p + 52) != 0)
             found += _st_code25(hBarcode, nRow, runs, length);
         if (*(int*)(p + 80) != 0)
-            found += _st_codabar(hBarcode, nRow, runs, length);
+            found += _st_walk_line(hBarcode, nRow, runs, length, 7, &_st_codabar_at);
         if (*(int*)(p + 44) != 0 || *(int*)(p + 180) != 0)
             found += _st_code128(hBarcode, nRow, runs, length);
         if (*(int*)(p + 84) != 0)
             found += _st_patch(hBarcode, nRow, runs, length);
         if (*(int*)(p + 64) != 0 || *(int*)(p + 68) != 0 || *(int*)(p + 72) != 0 || *(int*)(p + 76) != 0)
-            found += _st_upc(hBarcode, nRow, runs, length);
+            found += _st_walk_line(hBarcode, nRow, runs, length, 33, &_st_upc_at);
         if (*(int*)(p + 188) != 0)
-            found += _st_databar(hBarcode, nRow, runs, length);
+            found += _st_walk_line(hBarcode, nRow, runs, length, 45, &_st_databar_at);
         if (*(int*)(p + 40) != 0 || *(int*)(p + 172) != 0)
             found += _st_pdf417_row(hBarcode, nRow, runs, length);
         if (*(int*)(p + 184) != 0)
             found += _st_datamatrix_row(hBarcode, nRow, runs, length);
         if (*(int*)(p + 56) != 0)
             found += _st_qr_row(hBarcode, nRow, runs, length);
+        return found;
+    }
+
+    /// <summary>
+    /// Offers each bar of the line with more than minRuns runs after it to reader as a symbol's
+    /// first bar (reader(h, nRow, runs, length, i, pos) gives the run index after a symbol it
+    /// read, or 0), going on after each symbol; returns how many were read.
+    /// </summary>
+    public static unsafe int _st_walk_line(void* hBarcode, int nRow, ushort* runs, int length, int minRuns, delegate*<void*, int, ushort*, int, int, int, int> reader)
+    {
+        int found = 0;
+        int pos = runs[0];
+        int i = 1;
+        while (i + minRuns < length)
+        {
+            int next = reader(hBarcode, nRow, runs, length, i, pos);
+            if (next > i)
+            {
+                found++;
+                for (; i < next && i < length; i++)
+                    pos += runs[i];
+                continue;
+            }
+            pos += runs[i] + runs[i + 1];
+            i += 2;
+        }
         return found;
     }
 

@@ -92,35 +92,20 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Reads the EAN-13, UPC-A, EAN-8 and UPC-E symbols of one line, each as its setting allows:
-    /// returns how many it recorded.
+    /// An EAN-13 (or UPC-A), EAN-8 or UPC-E symbol from run i at position pos, each as its
+    /// setting allows: the run index after it, or 0.
     /// </summary>
-    public static unsafe int _st_upc(void* hBarcode, int nRow, ushort* runs, int length)
+    public static unsafe int _st_upc_at(void* hBarcode, int nRow, ushort* runs, int length, int i, int pos)
     {
         byte* p = (byte*)*(int*)((byte*)hBarcode + 4);
-        int found = 0;
-        int pos = runs[0];
-        int i = 1;
-        while (i + 33 < length)
-        {
-            int next = 0;
-            if (*(int*)(p + 68) != 0 || *(int*)(p + 72) != 0)
-                next = _st_ean13(hBarcode, nRow, runs, length, i, pos);
-            if (next == 0 && *(int*)(p + 64) != 0)
-                next = _st_ean8(hBarcode, nRow, runs, length, i, pos);
-            if (next == 0 && *(int*)(p + 76) != 0)
-                next = _st_upce(hBarcode, nRow, runs, length, i, pos);
-            if (next > i)
-            {
-                found++;
-                for (; i < next && i < length; i++)
-                    pos += runs[i];
-                continue;
-            }
-            pos += runs[i] + runs[i + 1];
-            i += 2;
-        }
-        return found;
+        int next = 0;
+        if (*(int*)(p + 68) != 0 || *(int*)(p + 72) != 0)
+            next = _st_ean13(hBarcode, nRow, runs, length, i, pos);
+        if (next == 0 && *(int*)(p + 64) != 0)
+            next = _st_ean8(hBarcode, nRow, runs, length, i, pos);
+        if (next == 0 && *(int*)(p + 76) != 0)
+            next = _st_upce(hBarcode, nRow, runs, length, i, pos);
+        return next;
     }
 
     /// <summary>
@@ -299,33 +284,19 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Reads the GS1 DataBar omnidirectional (or truncated) and DataBar Limited symbols of one
-    /// line as DatabarOptions allows (1 omnidirectional, 2 limited): returns how many it recorded.
+    /// A GS1 DataBar omnidirectional (or truncated) or DataBar Limited symbol from run i at
+    /// position pos as DatabarOptions allows (1 omnidirectional, 2 limited): the run index after
+    /// it, or 0.
     /// </summary>
-    public static unsafe int _st_databar(void* hBarcode, int nRow, ushort* runs, int length)
+    public static unsafe int _st_databar_at(void* hBarcode, int nRow, ushort* runs, int length, int i, int pos)
     {
         int options = *(int*)(*(int*)((byte*)hBarcode + 4) + 196);
-        int found = 0;
-        int pos = runs[0];
-        int i = 1;
-        while (i + 45 < length)
-        {
-            int next = 0;
-            if ((options & 1) != 0)
-                next = _st_databar_omni(hBarcode, nRow, runs, length, i, pos);
-            if (next == 0 && (options & 2) != 0)
-                next = _st_databar_limited(hBarcode, nRow, runs, length, i, pos);
-            if (next > i)
-            {
-                found++;
-                for (; i < next && i < length; i++)
-                    pos += runs[i];
-                continue;
-            }
-            pos += runs[i] + runs[i + 1];
-            i += 2;
-        }
-        return found;
+        int next = 0;
+        if ((options & 1) != 0)
+            next = _st_databar_omni(hBarcode, nRow, runs, length, i, pos);
+        if (next == 0 && (options & 2) != 0)
+            next = _st_databar_limited(hBarcode, nRow, runs, length, i, pos);
+        return next;
     }
 
     /// <summary>
