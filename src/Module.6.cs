@@ -912,6 +912,8 @@ internal partial class Module
                 if (n3 == 2 && s[4] == 1 && s[5] == 1)
                     return 17;
             }
+            if (n2 == 5 && s[3] == 1 && s[4] == 1 && s[5] == 1)
+                return 16;
         }
         if (n1 == 2)
         {
