@@ -20,6 +20,8 @@ public class Pdf417Tests
     public void ReadsBackTurned(string file, string type, string text, RotateFlipType turn)
     {
         var reader = Reading.Only("PDF417", "MicroPDF417");
+        // Clean symbols read without correction (pdf_mdigits.png has centre row address pattern 16).
+        reader.ErrorCorrection = 0;
         using (var bmp = new Bitmap(Reading.Data(file)))
         {
             bmp.RotateFlip(turn);
