@@ -19,8 +19,10 @@ internal partial class Module
     /// +3058884 tagBITMAP* of the page, +3058888 page height, +3058892 byte row found,
     /// +3058893 byte streak of rows that found, +3058896..+3058908 scan rectangle left, top,
     /// right, bottom as SetScanRect gives it (left -1: whole page), +3058912 its mapping mode,
-    /// +3058916 page width, +3059000..+3059099 PDF417, +3059100 QR finder candidates (four doubles each: x, y and module sums, count), +3059104 their count, +3059108 capacity, +3059112 direction code of the pass collecting them,
-    /// +3059200..+3059299 XML, +3059300 tagBITMAP of the page turned a quarter (skewed rows).
+    /// +3058916 page width, +3059000 PDF417 and MicroPDF417 symbols of the current pass,
+    /// +3059100 QR Code finder candidates (four doubles each: x, y and module sums, count),
+    /// +3059104 their count, +3059108 their capacity, +3059112 direction code of the pass
+    /// collecting them, +3059300 tagBITMAP of the page turned a quarter (skewed rows).
     /// Settings (tagST_PROPERTIES, ints): +0 LineJump, +4 MinOccurrence, +8 PrefOccurrence,
     /// +12 MultipleRead, +16 NoiseReduction, +20 Despeckle, +24 QuietZoneSize, +28 SkewTolerance,
     /// +32 PageNo, +36 ReadCode39, +40 ReadPDF417, +44 ReadCode128, +48 ReadCode25, +52 ReadCode25ni,
