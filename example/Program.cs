@@ -1,17 +1,24 @@
 using System;
 using RalraLor;
 
-// Scans the image named on the command line and prints each barcode found.
+// Scans the image named on the command line and prints each barcode found. Settings may follow
+// as Name=Value, e.g. ExtendedCode39=1 ReadQRCode=1.
 class Program
 {
     static int Main(string[] args)
     {
         if (args.Length < 1)
         {
-            Console.Error.WriteLine("usage: Example.exe IMAGE");
+            Console.Error.WriteLine("usage: Example.exe IMAGE [Setting=Value ...]");
             return 2;
         }
         var reader = new BarcodeReader();
+        for (int i = 1; i < args.Length; i++)
+        {
+            string[] setting = args[i].Split(new[] { '=' }, 2);
+            var field = typeof(BarcodeReader).GetField(setting[0]);
+            field.SetValue(reader, field.FieldType == typeof(int) ? (object)int.Parse(setting[1]) : setting[1]);
+        }
         int count = reader.ScanBarCode(args[0]);
         if (count < 0)
             Console.Error.WriteLine("error " + count);
