@@ -439,7 +439,7 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Data Matrix candidates in the row passes (direction 1, or 2 when 1 is not scanned): the
+    /// Data Matrix candidates in the straight row passes (direction 1, or 2 when 1 is not scanned): the
     /// line is cut into segments at spaces of QuietZoneSize (20 when 0 or more than 20) times the
     /// narrowest run so far, the bar after the space included. Each bar that touches a target
     /// widens the largest one it touches (page coordinates); a segment whose bars touch none
@@ -452,7 +452,8 @@ internal partial class Module
         byte* h = (byte*)hBarcode;
         byte* p = (byte*)*(int*)(h + 4);
         int code = *(int*)(h + 1426916);
-        if (code > 2 || (code == 2 && (*(int*)(p + 100) & 1) != 0))
+        // Targets grow from the straight rows of one pass, not from its skewed lines.
+        if (code > 2 || (code == 2 && (*(int*)(p + 100) & 1) != 0) || *(int*)(h + 1426752) != 0)
             return 0;
         int jump = Math.Max(1, *(int*)p), quiet = *(int*)(p + 24);
         if (quiet <= 0 || quiet > 20)

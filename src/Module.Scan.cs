@@ -430,6 +430,8 @@ internal partial class Module
     public static unsafe void _st_scan_to_page(void* hBarcode, int pos, int line, int* x, int* y)
     {
         byte* h = (byte*)hBarcode;
+        // A skewed row passes through another row at this position.
+        int row = (int)_st_rowMap(hBarcode, (uint)pos, (uint)line);
         int mirror = *(ushort*)(h + 842);
         if (mirror != 0)
             pos = mirror - pos;
@@ -441,7 +443,7 @@ internal partial class Module
         else
         {
             *x = pos;
-            *y = *(int*)(h + 3058888) - 1 - line;
+            *y = *(int*)(h + 3058888) - 1 - row;
         }
     }
 
