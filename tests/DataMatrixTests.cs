@@ -100,15 +100,18 @@ public class DataMatrixTests
         }
     }
 
-    // Targets come from the row passes: right to left alone, and every fourth line only.
+    // Targets come from the straight row passes: right to left alone, every fourth line only,
+    // and with skewed row passes beside them.
     [Theory]
-    [InlineData(1, 2)]
-    [InlineData(4, 15)]
-    public void FindsTheSymbolFromAnyRowScan(int lineJump, int scanDirection)
+    [InlineData(1, 2, 0)]
+    [InlineData(4, 15, 0)]
+    [InlineData(1, 15, 3)]
+    public void FindsTheSymbolFromAnyRowScan(int lineJump, int scanDirection, int skewTolerance)
     {
         var reader = Reader();
         reader.LineJump = lineJump;
         reader.ScanDirection = scanDirection;
+        reader.SkewTolerance = skewTolerance;
         Assert.Equal(1, reader.ScanBarCode(Reading.Data("dm_long.png")));
         Assert.Equal("The quick brown fox jumps over the lazy dog, several data regions: 0123456789", reader.GetBarString(1));
     }
