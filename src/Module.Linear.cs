@@ -105,10 +105,7 @@ internal partial class Module
             end += runs[k];
         if (*(int*)(p + 168) != 0)
         {
-            int sum = 0;
-            for (int k = count - 2, w = 3; k >= 0; k--, w = 4 - w)
-                sum += (text[k] - '0') * w;
-            if (count < 2 || text[count - 1] - '0' != (10 - sum % 10) % 10)
+            if (count < 2 || text[count - 1] - '0' != _st_upc_check(text, count - 1))
                 return 0;
             if (*(int*)(p + 88) == 0)
                 count--;
