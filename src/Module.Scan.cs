@@ -163,11 +163,15 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Iterative mean of the dark and light halves: the threshold settles midway between them.
+    /// Iterative mean of the dark and light halves, from the page's mean grey level: the
+    /// threshold settles midway between them.
     /// </summary>
     public static unsafe int _st_auto_threshold(byte* grey, int count)
     {
-        int threshold = 128;
+        long total = 0;
+        for (int i = 0; i < count; i++)
+            total += grey[i];
+        int threshold = (int)(total / count);
         for (int pass = 0; pass < 16; pass++)
         {
             long darkSum = 0, lightSum = 0;

@@ -69,6 +69,21 @@ public class CleanupTests
         reader.ReleaseResources();
     }
 
+    // The automatic threshold (ColorThreshold 0) on pages whose shades all lie on one side of 128.
+    [Theory]
+    [InlineData("dark")]
+    [InlineData("faint")]
+    public void TheAutomaticThresholdFollowsADarkOrFaintPage(string spoil)
+    {
+        var reader = Reading.Only("Code39");
+        using (var page = Spoil(spoil))
+        {
+            Assert.Equal(1, reader.ScanBarCodeFromBitmap(page));
+            Assert.Equal("CLEAN-1", reader.GetBarString(1));
+        }
+        reader.ReleaseResources();
+    }
+
     // Straight rows only every 1000th: the skewed rows follow SkewLineJump, or LineJump when it is 0.
     [Fact]
     public void ATurnedBarcodeIsReadOnSkewLineJumpLinesWhereItLies()
