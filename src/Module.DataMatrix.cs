@@ -13,14 +13,16 @@ internal partial class Module
 
     /// <summary>
     /// Reads a Data Matrix (ECC 200) symbol from the four extreme points of a target (top, right,
-    /// bottom, left, page coordinates): the box they span, its two solid sides (the L finder) and
-    /// the two clock tracks, whose black runs give the rows and columns. Modules are sampled at
-    /// their centres, the codewords taken out by the ECC 200 placement, corrected block by block
-    /// and decoded; the symbol's box is recorded. In the tagDataMatrixBarcode: +0.. short arm end,
-    /// long arm end and L corner for anb, then for anc and the sampling the corners bottom-right,
-    /// top-left, bottom-left (the L corner) and top-right as the symbol stands upright, +32
-    /// modules (a byte each, 1 black), +40 placement, +72 codewords, +8444/+8448 rows and
-    /// columns, +8472 the L corner (0 top-left of the box, clockwise). Returns 1 when read.
+    /// bottom, left, page coordinates): the box they span, grown over the symbol, gives its
+    /// corners at any turn (_st_dm_corners); the two solid sides between them are the L finder
+    /// and the two clock tracks, whose black runs give the rows and columns. Modules are sampled
+    /// at their centres through the corners, the codewords taken out by the ECC 200 placement,
+    /// corrected block by block and decoded; the box the corners span is recorded. In the
+    /// tagDataMatrixBarcode: +0.. short arm end, long arm end and L corner for anb, then for anc
+    /// and the sampling the corners bottom-right, top-left, bottom-left (the L corner) and
+    /// top-right as the symbol stands upright, +32 modules (a byte each, 1 black), +40
+    /// placement, +72 codewords, +8444/+8448 rows and columns, +8472 the L corner (0 the first
+    /// corner, clockwise). Returns 1 when read.
     /// </summary>
     public static unsafe int datamatrixFromCorners(void* hBarcode, tagSTPOINT* corners)
     {
@@ -29,6 +31,8 @@ internal partial class Module
         box[1] = corners[0].y;
         box[2] = corners[1].x + 1;
         box[3] = corners[2].y + 1;
+        // Corners x, y clockwise from the top-left, at pixel edges.
+        double* c = stackalloc double[8];
         // Lines skipped (LineJump) or lines that started no target can leave the box short:
         // each side moves out while the line just outside it holds black.
         for (int grown = 1; grown != 0; )
@@ -36,8 +40,13 @@ internal partial class Module
             grown = 0;
             for (int k = 0; k < 4; k++)
             {
+                c[2 * k] = box[k == 1 || k == 2 ? 2 : 0];
+                c[2 * k + 1] = box[k >= 2 ? 3 : 1];
+            }
+            for (int k = 0; k < 4; k++)
+            {
                 int more;
-                _st_dm_side(hBarcode, box, k, -1, &more);
+                _st_dm_side(hBarcode, c, k, -0.5, &more);
                 if (more != 0)
                 {
                     box[(k + 1) % 4] += k == 0 || k == 3 ? -1 : 1;
@@ -45,13 +54,19 @@ internal partial class Module
                 }
             }
         }
+        _st_dm_corners(hBarcode, box, c);
+        double* side = stackalloc double[4];
+        for (int k = 0; k < 4; k++)
+            side[k] = Math.Sqrt((c[(2 * k + 2) % 8] - c[2 * k]) * (c[(2 * k + 2) % 8] - c[2 * k]) + (c[(2 * k + 3) % 8] - c[2 * k + 1]) * (c[(2 * k + 3) % 8] - c[2 * k + 1]));
         int* pct = stackalloc int[4];
         int* runs = stackalloc int[4];
-        int v = 0, inset = 0;
+        int v = 0;
+        // First a pixel and a half inside: the edge pixels of a turned symbol are ragged.
+        double inset = 1.5;
         for (int pass = 0; pass < 2; pass++)
         {
             for (int k = 0; k < 4; k++)
-                pct[k] = _st_dm_side(hBarcode, box, k, inset, runs + k);
+                pct[k] = _st_dm_side(hBarcode, c, k, inset, runs + k);
             v = 0;
             for (int k = 1; k < 4; k++)
             {
@@ -61,8 +76,7 @@ internal partial class Module
             if (pct[(v + 3) % 4] < 80 || pct[v] < 80 || runs[(v + 1) % 4] == 0 || runs[(v + 2) % 4] == 0)
                 return 0;
             // Half a module: the clock sides hold one black run per two modules.
-            int top = (v + 1) % 4, right = (v + 2) % 4;
-            inset = Math.Min(((top & 1) == 0 ? box[2] - box[0] : box[3] - box[1]) / runs[top], ((right & 1) == 0 ? box[2] - box[0] : box[3] - box[1]) / runs[right]) / 4;
+            inset = Math.Min(side[(v + 1) % 4] / runs[(v + 1) % 4], side[(v + 2) % 4] / runs[(v + 2) % 4]) / 4;
         }
         int rows = 2 * runs[(v + 2) % 4], cols = 2 * runs[(v + 1) % 4];
         int size = 0;
@@ -70,13 +84,19 @@ internal partial class Module
             size += 4;
         if (any(hBarcode, rows) != 0 || any(hBarcode, cols) != 0 || size == dmSizes.Length)
             return 0;
-        // The box's corners clockwise from its top-left; the L corner is v.
+        // The L corner is v; the recorded box is the one the corners span.
         int* px = stackalloc int[4];
         int* py = stackalloc int[4];
+        box[0] = box[1] = int.MaxValue;
+        box[2] = box[3] = int.MinValue;
         for (int k = 0; k < 4; k++)
         {
-            px[k] = box[k == 1 || k == 2 ? 2 : 0];
-            py[k] = box[k >= 2 ? 3 : 1];
+            px[k] = (int)Math.Round(c[2 * k]);
+            py[k] = (int)Math.Round(c[2 * k + 1]);
+            box[0] = Math.Min(box[0], (int)Math.Floor(c[2 * k]));
+            box[1] = Math.Min(box[1], (int)Math.Floor(c[2 * k + 1]));
+            box[2] = Math.Max(box[2], (int)Math.Ceiling(c[2 * k]));
+            box[3] = Math.Max(box[3], (int)Math.Ceiling(c[2 * k + 1]));
         }
         tagDataMatrixBarcode dm;
         byte* d = (byte*)&dm;
@@ -103,19 +123,19 @@ internal partial class Module
             *(int*)(d + 8472) = v;
             *(int*)(d + 52) = box[0];
             *(int*)(d + 56) = box[1];
-            *(double*)(d + 8456) = Math.Min((double)(box[2] - box[0]), box[3] - box[1]) / Math.Min(rows, cols);
+            *(double*)(d + 8456) = Math.Min(side[0], side[1]) / Math.Min(rows, cols);
             anc(hBarcode, &dm);
             int scale = *(int*)(d + 8292);
             byte* modules = (byte*)malloc((uint)(rows * cols));
             *(int*)(d + 32) = (int)modules;
             for (int r = 0; r < rows; r++)
             {
-                for (int c = 0; c < cols; c++)
+                for (int col = 0; col < cols; col++)
                 {
-                    double u = (c + 0.5) / cols, w = (r + 0.5) / rows;
+                    double u = (col + 0.5) / cols, w = (r + 0.5) / rows;
                     double x = pt[2] + u * (pt[6] - pt[2]) + w * (pt[4] - pt[2]) + u * w * (pt[0] - pt[4] - pt[6] + pt[2]);
                     double y = pt[3] + u * (pt[7] - pt[3]) + w * (pt[5] - pt[3]) + u * w * (pt[1] - pt[5] - pt[7] + pt[3]);
-                    modules[r * cols + c] = (byte)_st_pixel(hBarcode, box[0] + (int)Math.Floor(x / scale), box[1] + (int)Math.Floor(y / scale));
+                    modules[r * cols + col] = (byte)_st_pixel(hBarcode, box[0] + (int)Math.Floor(x / scale), box[1] + (int)Math.Floor(y / scale));
                 }
             }
             read = _st_dm_decode(hBarcode, &dm, dmSizes[size + 2], dmSizes[size + 3], box);
@@ -125,26 +145,101 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Walks side k (0 top, 1 right, 2 bottom, 3 left, clockwise) of the box (left, top, right,
-    /// bottom; right and bottom exclusive) inset pixels inside it (-1: the line just outside);
-    /// returns the black share in percent and the number of black runs in *blackRuns.
+    /// Walks side k of the four corners c (x, y pairs clockwise, page coordinates of pixel
+    /// edges) from corner k to corner k + 1, inset pixels inside it (negative: outside), a pixel
+    /// a step; returns the black share in percent and the number of black runs in *blackRuns.
     /// </summary>
-    public static unsafe int _st_dm_side(void* hBarcode, int* box, int k, int inset, int* blackRuns)
+    public static unsafe int _st_dm_side(void* hBarcode, double* c, int k, double inset, int* blackRuns)
     {
-        int length = (k & 1) == 0 ? box[2] - box[0] : box[3] - box[1];
+        double x0 = c[2 * k], y0 = c[2 * k + 1], dx = c[(2 * k + 2) % 8] - x0, dy = c[(2 * k + 3) % 8] - y0;
+        double length = Math.Sqrt(dx * dx + dy * dy);
+        int steps = Math.Max(1, (int)Math.Round(length));
         int black = 0, last = 0;
         *blackRuns = 0;
-        for (int i = 0; i < length; i++)
+        for (int i = 0; i < steps; i++)
         {
-            int x = k == 0 ? box[0] + i : k == 1 ? box[2] - 1 - inset : k == 2 ? box[2] - 1 - i : box[0] + inset;
-            int y = k == 0 ? box[1] + inset : k == 1 ? box[1] + i : k == 2 ? box[3] - 1 - inset : box[3] - 1 - i;
-            int pixel = _st_pixel(hBarcode, x, y);
+            // The inside lies to the right of the walk (y grows downwards).
+            double t = (i + 0.5) / steps;
+            int pixel = _st_pixel(hBarcode, (int)Math.Floor(x0 + t * dx - inset * dy / length), (int)Math.Floor(y0 + t * dy + inset * dx / length));
             if (pixel > last)
                 (*blackRuns)++;
             black += pixel;
             last = pixel;
         }
-        return black * 100 / length;
+        return black * 100 / steps;
+    }
+
+    /// <summary>
+    /// The corners (x, y pairs clockwise) of the smallest rectangle, at any turn, around the
+    /// black pixels of the box (left, top, right, bottom; right and bottom exclusive), from the
+    /// first and last black pixel of each row (_st_dm_extent). Turns from 0 to 90 degrees are
+    /// tried 2.25 degrees apart, then twice more twenty times finer around the best.
+    /// </summary>
+    public static unsafe void _st_dm_corners(void* hBarcode, int* box, double* c)
+    {
+        int* edge = (int*)malloc((uint)(16 * (box[3] - box[1]) + 16));
+        int n = 0;
+        for (int y = box[1]; y < box[3]; y++)
+        {
+            int x1 = box[0], x2 = box[2] - 1;
+            while (x1 <= x2 && _st_pixel(hBarcode, x1, y) == 0)
+                x1++;
+            while (x2 >= x1 && _st_pixel(hBarcode, x2, y) == 0)
+                x2--;
+            if (x1 > x2)
+                continue;
+            edge[n++] = x1;
+            edge[n++] = y;
+            edge[n++] = x2;
+            edge[n++] = y;
+        }
+        double* extent = stackalloc double[4];
+        double best = 0, step = Math.PI / 80;
+        for (int level = 0; level < 3; level++)
+        {
+            double centre = best, bestArea = double.MaxValue;
+            for (int i = level == 0 ? 0 : -20; i < (level == 0 ? 40 : 21); i++)
+            {
+                double a = centre + i * step;
+                _st_dm_extent(edge, n, a, extent);
+                double area = (extent[1] - extent[0]) * (extent[3] - extent[2]);
+                if (area < bestArea)
+                {
+                    bestArea = area;
+                    best = a;
+                }
+            }
+            step /= 20;
+        }
+        _st_dm_extent(edge, n, best, extent);
+        free(edge);
+        double cs = Math.Cos(best), sn = Math.Sin(best);
+        for (int k = 0; k < 4; k++)
+        {
+            double p = extent[k == 1 || k == 2 ? 1 : 0], q = extent[k >= 2 ? 3 : 2];
+            c[2 * k] = p * cs - q * sn;
+            c[2 * k + 1] = p * sn + q * cs;
+        }
+    }
+
+    /// <summary>
+    /// The least and greatest of p = x cos a + y sin a, then of q = y cos a - x sin a, over the
+    /// n / 2 pixels (x, y pairs) at edge, each reaching half a pixel from its centre.
+    /// </summary>
+    public static unsafe void _st_dm_extent(int* edge, int n, double a, double* extent)
+    {
+        double cs = Math.Cos(a), sn = Math.Sin(a);
+        extent[0] = extent[2] = double.MaxValue;
+        extent[1] = extent[3] = double.MinValue;
+        for (int i = 0; i < n; i += 2)
+        {
+            double x = edge[i] + 0.5, y = edge[i + 1] + 0.5;
+            double p = x * cs + y * sn, q = y * cs - x * sn;
+            extent[0] = Math.Min(extent[0], p - 0.5);
+            extent[1] = Math.Max(extent[1], p + 0.5);
+            extent[2] = Math.Min(extent[2], q - 0.5);
+            extent[3] = Math.Max(extent[3], q + 0.5);
+        }
     }
 
     /// <summary>

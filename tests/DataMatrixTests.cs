@@ -48,6 +48,26 @@ public class DataMatrixTests
         }
     }
 
+    // dm_hello.png (18x18, 4-pixel modules) turned about its centre on a white page.
+    [Theory]
+    [InlineData(3)]
+    [InlineData(160)]
+    public void ReadsASymbolTurnedByAnyAngle(float angle)
+    {
+        using (var symbol = new Bitmap(Reading.Data("dm_hello.png")))
+        using (var page = new Bitmap(160, 160))
+        {
+            using (var g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                g.TranslateTransform(80, 80);
+                g.RotateTransform(angle);
+                g.DrawImage(symbol, -symbol.Width / 2, -symbol.Height / 2, symbol.Width, symbol.Height);
+            }
+            Assert.Equal(new[] { "Data Matrix hello" }, Scan(Reader(), page));
+        }
+    }
+
     // Base 256 bytes that are UTF-8: Encoding 0 takes them as UTF-8, 1 as ISO 8859-1.
     [Theory]
     [InlineData(0, "été café")]
