@@ -57,7 +57,10 @@ internal partial class Module
         _st_dm_corners(hBarcode, box, c);
         double* side = stackalloc double[4];
         for (int k = 0; k < 4; k++)
-            side[k] = Math.Sqrt((c[(2 * k + 2) % 8] - c[2 * k]) * (c[(2 * k + 2) % 8] - c[2 * k]) + (c[(2 * k + 3) % 8] - c[2 * k + 1]) * (c[(2 * k + 3) % 8] - c[2 * k + 1]));
+        {
+            double dx = c[(2 * k + 2) % 8] - c[2 * k], dy = c[(2 * k + 3) % 8] - c[2 * k + 1];
+            side[k] = Math.Sqrt(dx * dx + dy * dy);
+        }
         int* pct = stackalloc int[4];
         int* runs = stackalloc int[4];
         int v = 0;
