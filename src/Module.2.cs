@@ -453,6 +453,7 @@ internal partial class Module
                     int next = *(int*) ((IntPtr) current + 84);
                     if (next == 0)
                         break;
+                    free((void*) current);
                     current = (datamatrixTarget*) next;
                 }
                 free((void*) current);

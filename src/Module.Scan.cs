@@ -779,18 +779,11 @@ internal partial class Module
     }
 
     /// <summary>
-    /// Adds a copy of a line's runs to the run cache. New nodes go in front of a last node that
-    /// holds no runs, because runCacheFind never looks at the last node.
+    /// Adds a copy of a line's runs to the front of the run cache.
     /// </summary>
     public static unsafe void afr(void* hBarcode, ushort* runs, int count, int line)
     {
         int* head = (int*)((byte*)hBarcode + 1426800);
-        if (*head == 0)
-        {
-            rundata* end = (rundata*)calloc(1, 16);
-            *(int*)((byte*)end + 8) = -1;
-            *head = (int)end;
-        }
         rundata* node = (rundata*)malloc(16);
         ushort* copy = (ushort*)malloc((uint)count * 2 + 2);
         for (int i = 0; i < count; i++)

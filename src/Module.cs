@@ -354,9 +354,9 @@ internal partial class Module {
         int nb = 0;
         int bitmask;
         int ptr;
-        // The left neighbour is skipped only at byte 0 with bit 0. A left neighbour at bit 128
-        // sits in the previous byte as bit 1.
-        if (@byte != 0 | bit != 0) {
+        // The left neighbour is skipped only at byte 0 with bit 128, the row's first pixel. A left
+        // neighbour at bit 128 sits in the previous byte as bit 1.
+        if (@byte != 0 | bit != 128) {
             if (bit == 128) {
                 ptr = @byte - 1;
                 bitmask = 1;
@@ -369,8 +369,9 @@ internal partial class Module {
                 nb = 1;
             }
         }
-        // A right neighbour at bit 1 is taken from the next byte's bit 128.
-        if (@byte < image_width_bytes | bit > 1) {
+        // A right neighbour at bit 1 is taken from the next byte's bit 128; the row's last pixel
+        // has none.
+        if (@byte < image_width_bytes - 1 | bit > 1) {
             if (bit == 1) {
                 ptr = @byte + 1;
                 bitmask = 128;
@@ -687,19 +688,14 @@ internal partial class Module {
     /// the run count to pLength. If nothing matches it returns null and pLength is left unchanged.
     /// </summary>
     public static unsafe ushort* runCacheFind(void* hBarcode, int row, int* pLength) {
-        rundata* next;
         rundata* curr;
         curr = (rundata*)(*(int*)(((nint)hBarcode) + 1426800));
-        if (curr != null) {
-            next = (rundata*)(*(int*)(((nint)curr) + 12));
-            while (next != null) {
-                if ((*(int*)(((nint)curr) + 8)) == row) {
-                    *pLength = (*(int*)(((nint)curr) + 4));
-                    return (ushort*)(*(int*)(((nint)curr) + 0));
-                }
-                curr = next;
-                next = (rundata*)(*(int*)(((nint)curr) + 12));
+        while (curr != null) {
+            if ((*(int*)(((nint)curr) + 8)) == row) {
+                *pLength = (*(int*)(((nint)curr) + 4));
+                return (ushort*)(*(int*)(((nint)curr) + 0));
             }
+            curr = (rundata*)(*(int*)(((nint)curr) + 12));
         }
         return null;
     }

@@ -69,6 +69,41 @@ public class CleanupTests
         reader.ReleaseResources();
     }
 
+    // A page 352 pixels wide (no padding) with specks on every other row of its left edge, 3
+    // pixels before the bars, and a black border down its right edge; read left to right, or
+    // turned half a turn and read right to left. Despeckle clears the specks whatever lies at
+    // the far end of the rows beside them.
+    [Theory]
+    [InlineData(1)]
+    [InlineData(2)]
+    public void DespeckleClearsSpecksOnTheEdgesOfThePage(int direction)
+    {
+        var reader = Reading.Only("Code39");
+        reader.ColorThreshold = 128;
+        reader.LineJump = 2;
+        reader.ScanDirection = direction;
+        using (var clean = new Bitmap(Reading.Data("cln_code39.png")))
+        using (var page = new Bitmap(352, clean.Height + 1))
+        {
+            using (var g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                // The image's bars span x 20..305.
+                g.DrawImage(clean, -16, 0, clean.Width, clean.Height);
+                g.FillRectangle(Brushes.Black, 350, 0, 2, page.Height);
+            }
+            for (int y = 0; y < page.Height; y += 2)
+                page.SetPixel(0, y, Color.Black);
+            if (direction == 2)
+                page.RotateFlip(RotateFlipType.Rotate180FlipNone);
+            Assert.Equal(0, reader.ScanBarCodeFromBitmap(page));
+            reader.Despeckle = 1;
+            Assert.Equal(1, reader.ScanBarCodeFromBitmap(page));
+            Assert.Equal("CLEAN-1", reader.GetBarString(1));
+        }
+        reader.ReleaseResources();
+    }
+
     // The automatic threshold (ColorThreshold 0) on pages whose shades all lie on one side of 128.
     [Theory]
     [InlineData("dark")]

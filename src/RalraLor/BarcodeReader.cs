@@ -140,9 +140,10 @@ namespace RalraLor
                 p1x = 0u;
             }
             Rectangle result = default(Rectangle);
-            // Abs keeps the size positive when the second point lies above or left of the first.
-            // For example, (100, 50) and (40, 70) give x 100, y 50, width 60, height 20.
-            result = new Rectangle((int)p1x, (int)p1y, System.Math.Abs((int)(p2x - p1x)), System.Math.Abs((int)(p2y - p1y)));
+            // The origin is the smaller of each pair, so the size stays positive when the second
+            // point lies above or left of the first. For example, (100, 50) and (40, 70) give x 40,
+            // y 50, width 60, height 20.
+            result = new Rectangle(System.Math.Min((int)p1x, (int)p2x), System.Math.Min((int)p1y, (int)p2y), System.Math.Abs((int)(p2x - p1x)), System.Math.Abs((int)(p2y - p1y)));
 
             return result;
         }
