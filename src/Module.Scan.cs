@@ -823,7 +823,12 @@ internal partial class Module
             ? makeSkewedColumnRuns(hBarcode, (tagBITMAP*)(h + 3059300), line, out_ptr, start, end)
             : makeMajorityRowRuns(hBarcode, pBitmap, (byte*)pBitmap->pRow + line * pBitmap->biWidth, out_ptr, start, end);
         if (*(ushort*)(h + 842) != 0)
+        {
+            // A line that ends black gets a closing space, so that reversed it begins with one.
+            if (count > 0 && count % 2 == 0)
+                out_ptr[count++] = 0;
             _st_reverse_runs(out_ptr, count);
+        }
         if (bUseCache != 0 && *(byte*)(h + 3057140) != 0)
             afr(hBarcode, out_ptr, count, line);
         return count;

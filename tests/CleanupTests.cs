@@ -104,6 +104,35 @@ public class CleanupTests
         reader.ReleaseResources();
     }
 
+    // A page 352 pixels wide (no padding) with a black border down its right edge and the
+    // barcode upside down, or turned 5 degrees more: oversampled and slanted rows, which end
+    // black, still begin with a space when read right to left.
+    [Theory]
+    [InlineData("UseOverSampling", 1, 180)]
+    [InlineData("SkewTolerance", 2, 185)]
+    public void RowsEndingBlackReadRightToLeft(string setting, int value, int angle)
+    {
+        var reader = Reading.Only("Code39");
+        reader.ColorThreshold = 128;
+        typeof(BarcodeReader).GetField(setting).SetValue(reader, value);
+        using (var clean = new Bitmap(Reading.Data("cln_code39.png")))
+        using (var page = new Bitmap(352, clean.Height + 30))
+        {
+            using (var g = Graphics.FromImage(page))
+            {
+                g.Clear(Color.White);
+                g.TranslateTransform(176, page.Height / 2f);
+                g.RotateTransform(angle);
+                g.DrawImage(clean, -clean.Width / 2, -clean.Height / 2, clean.Width, clean.Height);
+                g.ResetTransform();
+                g.FillRectangle(Brushes.Black, 350, 0, 2, page.Height);
+            }
+            Assert.Equal(1, reader.ScanBarCodeFromBitmap(page));
+            Assert.Equal("CLEAN-1", reader.GetBarString(1));
+        }
+        reader.ReleaseResources();
+    }
+
     // The automatic threshold (ColorThreshold 0) on pages whose shades all lie on one side of 128.
     [Theory]
     [InlineData("dark")]
