@@ -29,7 +29,7 @@ internal partial class Module
     /// <summary>
     /// Tries a symbol whose first bar is run i at position pos. A character's nine elements hold
     /// three wide ones; a character unreadable on this line is taken from the lines beside it
-    /// (amt, ams), and the next one is then found by its position. Returns the run index after
+    /// (TraceRowsAround, GetWideMask9FromWidths), and the next one is then found by its position. Returns the run index after
     /// the symbol, or 0.
     /// </summary>
     public static unsafe int _st_code39_at(void* hBarcode, int nRow, ushort* runs, int length, int i, int pos)
@@ -185,7 +185,7 @@ internal partial class Module
     /// <summary>
     /// Reads the character at position pos from up to four lines on each side of nRow, adding
     /// their nine widths; the three widest sums give the character (or, failing that, the
-    /// second choice of ams). Returns it or -1.
+    /// second choice of GetWideMask9FromWidths). Returns it or -1.
     /// </summary>
     public static unsafe int _st_code39_beside(void* hBarcode, int nRow, int pos, int charWidth)
     {
@@ -194,11 +194,11 @@ internal partial class Module
             width[k] = 0;
         int count = 0, top = nRow, bottom = nRow;
         ushort* runs = (ushort*)*(int*)((byte*)hBarcode + 1426744);
-        amt(hBarcode, (uint)pos, runs, (uint)nRow - 1, charWidth, charWidth / 6 + 1, 9, width, &count, 4, &top, &bottom);
+        TraceRowsAround(hBarcode, (uint)pos, runs, (uint)nRow - 1, charWidth, charWidth / 6 + 1, 9, width, &count, 4, &top, &bottom);
         if (count == 0)
             return -1;
-        int ch = _st_code39_char(ams(width, 0));
-        return ch >= 0 ? ch : _st_code39_char(ams(width, 1));
+        int ch = _st_code39_char(GetWideMask9FromWidths(width, 0));
+        return ch >= 0 ? ch : _st_code39_char(GetWideMask9FromWidths(width, 1));
     }
 
     /// <summary>
@@ -207,7 +207,7 @@ internal partial class Module
     /// tolerance of target_width; their widths are added to width and counted, and line ends on
     /// the last line that gave them.
     /// </summary>
-    public static unsafe void amu(void* hBarcode, uint iPos, ushort* runs, uint row, int target_width, int tolerance, int step, int nModules, int* width, int* count, int max_run, int* line)
+    public static unsafe void TraceRows(void* hBarcode, uint iPos, ushort* runs, uint row, int target_width, int tolerance, int step, int nModules, int* width, int* count, int max_run, int* line)
     {
         byte* h = (byte*)hBarcode;
         tagBITMAP* bmp = (tagBITMAP*)*(int*)(h + 3058884);

@@ -18,7 +18,7 @@ internal partial class Module
     /// and the two clock tracks, whose black runs give the rows and columns. Modules are sampled
     /// at their centres through the corners, the codewords taken out by the ECC 200 placement,
     /// corrected block by block and decoded; the box the corners span is recorded. In the
-    /// tagDataMatrixBarcode: +0.. short arm end, long arm end and L corner for anb, then for anc
+    /// tagDataMatrixBarcode: +0.. short arm end, long arm end and L corner for CheckDatamatrixCorners, then for ScaleDatamatrixCorners
     /// and the sampling the corners bottom-right, top-left, bottom-left (the L corner) and
     /// top-right as the symbol stands upright, +32 modules (a byte each, 1 black), +40
     /// placement, +72 codewords, +8444/+8448 rows and columns, +8472 the L corner (0 the first
@@ -85,7 +85,7 @@ internal partial class Module
         int size = 0;
         while (size < dmSizes.Length && (dmSizes[size] != rows || dmSizes[size + 1] != cols))
             size += 4;
-        if (any(hBarcode, rows) != 0 || any(hBarcode, cols) != 0 || size == dmSizes.Length)
+        if (CheckDatamatrixSize(hBarcode, rows) != 0 || CheckDatamatrixSize(hBarcode, cols) != 0 || size == dmSizes.Length)
             return 0;
         // The L corner is v; the recorded box is the one the corners span.
         int* px = stackalloc int[4];
@@ -103,7 +103,7 @@ internal partial class Module
         }
         tagDataMatrixBarcode dm;
         byte* d = (byte*)&dm;
-        aob(hBarcode, &dm);
+        InitDatamatrix(hBarcode, &dm);
         // The bottom arm (columns) is never the shorter one.
         int* pt = (int*)d;
         pt[0] = px[(v + 1) % 4];
@@ -113,7 +113,7 @@ internal partial class Module
         pt[4] = px[v];
         pt[5] = py[v];
         int read = 0;
-        if (anb(hBarcode, &dm) != 0)
+        if (CheckDatamatrixCorners(hBarcode, &dm) != 0)
         {
             int* role = stackalloc int[4] { 3, 1, 0, 2 };
             for (int k = 0; k < 4; k++)
@@ -127,7 +127,7 @@ internal partial class Module
             *(int*)(d + 52) = box[0];
             *(int*)(d + 56) = box[1];
             *(double*)(d + 8456) = Math.Min(side[0], side[1]) / Math.Min(rows, cols);
-            anc(hBarcode, &dm);
+            ScaleDatamatrixCorners(hBarcode, &dm);
             int scale = *(int*)(d + 8292);
             byte* modules = (byte*)malloc((uint)(rows * cols));
             *(int*)(d + 32) = (int)modules;
@@ -143,7 +143,7 @@ internal partial class Module
             }
             read = _st_dm_decode(hBarcode, &dm, dmSizes[size + 2], dmSizes[size + 3], box);
         }
-        aoc(&dm);
+        FreeDatamatrix(&dm);
         return read;
     }
 
@@ -263,17 +263,17 @@ internal partial class Module
         do
         {
             if (row == mr && col == 0)
-                aon(a, mr, mc, chr++);
+                PlaceCorner1(a, mr, mc, chr++);
             if (row == mr - 2 && col == 0 && mc % 4 != 0)
-                aoo(a, mr, mc, chr++);
+                PlaceCorner2(a, mr, mc, chr++);
             if (row == mr - 2 && col == 0 && mc % 8 == 4)
-                aop(a, mr, mc, chr++);
+                PlaceCorner3(a, mr, mc, chr++);
             if (row == mr + 4 && col == 2 && mc % 8 == 0)
-                aoq(a, mr, mc, chr++);
+                PlaceCorner4(a, mr, mc, chr++);
             do
             {
                 if (row < mr && col >= 0 && a[row * mc + col] == 0)
-                    aom(a, mr, mc, row, col, chr++);
+                    PlaceUtah(a, mr, mc, row, col, chr++);
                 row -= 2;
                 col += 2;
             }
@@ -283,7 +283,7 @@ internal partial class Module
             do
             {
                 if (row >= 0 && col < mc && a[row * mc + col] == 0)
-                    aom(a, mr, mc, row, col, chr++);
+                    PlaceUtah(a, mr, mc, row, col, chr++);
                 row += 2;
                 col -= 2;
             }
@@ -294,8 +294,8 @@ internal partial class Module
         while (row < mr || col < mc);
         if (a[mr * mc - 1] == 0)
         {
-            aol(a, mr, mc, mr - 1, mc - 1, 0, 1);
-            aol(a, mr, mc, mr - 2, mc - 2, 0, 1);
+            PlaceModule(a, mr, mc, mr - 1, mc - 1, 0, 1);
+            PlaceModule(a, mr, mc, mr - 2, mc - 2, 0, 1);
         }
         // Codeword i goes to block i % blocks; each block's words lie blocks apart, its error
         // correction words right after its data words. Only 144x144 has blocks of unequal data
@@ -319,7 +319,7 @@ internal partial class Module
             cw[k] |= (byte)(1 << (8 - a[i] % 10));
         }
         tagDMEC* dmec = (tagDMEC*)calloc(1, 9420);
-        aof(dmec, 0x2D);
+        GaloisInit(dmec, 0x2D);
         int ok = 1;
         for (int j = 0; j < blocks && ok != 0; j++)
         {
@@ -380,17 +380,17 @@ internal partial class Module
                     mode = w == 230 ? 1 : w == 239 ? 2 : w == 238 ? 3 : 4;
                 else if (w == 231)
                 {
-                    int length = i < n ? ann(cw[i], i + 1) : 0;
+                    int length = i < n ? Unrandomize255(cw[i], i + 1) : 0;
                     i++;
                     if (length == 0)
                         length = n - i;
                     else if (length >= 250 && i < n)
                     {
-                        length = 250 * (length - 249) + ann(cw[i], i + 1);
+                        length = 250 * (length - 249) + Unrandomize255(cw[i], i + 1);
                         i++;
                     }
                     for (; length > 0 && i < n; length--, i++)
-                        out_ptr[k++] = (byte)ann(cw[i], i + 1);
+                        out_ptr[k++] = (byte)Unrandomize255(cw[i], i + 1);
                 }
                 else if (w == 232 && i > 1)
                     out_ptr[k++] = 29;
@@ -423,7 +423,7 @@ internal partial class Module
             }
             if (mode == 4)
             {
-                anm(hBarcode, dmbar, cw + i - 1, c);
+                UnpackEdifact(hBarcode, dmbar, cw + i - 1, c);
                 int start = i - 1;
                 i += 2;
                 for (int j = 0; j < 4; j++)
@@ -438,7 +438,7 @@ internal partial class Module
                 }
                 continue;
             }
-            anl(hBarcode, dmbar, cw + i - 1, c);
+            UnpackBase40(hBarcode, dmbar, cw + i - 1, c);
             i++;
             for (int j = 0; j < 3; j++)
             {
@@ -485,7 +485,7 @@ internal partial class Module
     /// 1 when line row of the current pass has a black pixel from position iPos over the width
     /// at dmbar +8280.
     /// </summary>
-    public static unsafe int anr(void* hBarcode, tagDataMatrixBarcode* dmbar, int iPos, int row)
+    public static unsafe int IsBlackInLine(void* hBarcode, tagDataMatrixBarcode* dmbar, int iPos, int row)
     {
         int end = iPos + *(int*)((byte*)dmbar + 8280);
         for (int pos = iPos; pos < end; pos++)
@@ -541,8 +541,8 @@ internal partial class Module
     /// line is cut into segments at spaces of QuietZoneSize (20 when 0 or more than 20) times the
     /// narrowest run so far, the bar after the space included. Each bar that touches a target
     /// widens the largest one it touches (page coordinates); a segment whose bars touch none
-    /// starts a new target at +3058860 when it is dense (three bars or more passing aor) or, as a
-    /// lone bar of 20 pixels or more, a solid edge with the symbol on one side only (ans).
+    /// starts a new target at +3058860 when it is dense (three bars or more passing AreRunsBalanced) or, as a
+    /// lone bar of 20 pixels or more, a solid edge with the symbol on one side only (IsDatamatrixEdge).
     /// Records nothing itself: DecodeDatamatrixTargets reads the targets after the scan.
     /// </summary>
     public static unsafe int _st_datamatrix_row(void* hBarcode, int nRow, ushort* runs, int length)
@@ -581,12 +581,12 @@ internal partial class Module
             if (touched != 0)
                 continue;
             int count = i - first + 1;
-            if (count >= 5 ? aor(runs + first, count) == 0 : count > 1 || runs[first] < 20)
+            if (count >= 5 ? AreRunsBalanced(runs + first, count) == 0 : count > 1 || runs[first] < 20)
                 continue;
             if (count == 1)
             {
                 *(int*)((byte*)&probe + 8280) = runs[first];
-                if (ans(hBarcode, &probe, (uint)nRow, start, runs[first] / 3) == 0)
+                if (IsDatamatrixEdge(hBarcode, &probe, (uint)nRow, start, runs[first] / 3) == 0)
                     continue;
             }
             byte* target = (byte*)calloc(1, 92);

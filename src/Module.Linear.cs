@@ -72,7 +72,7 @@ internal partial class Module
     /// Code25Checksum the last digit is a mod-10 check digit (weights 3, 1, ... from the right),
     /// verified and dropped unless ShowCheckDigit. Returns 1 when it recorded a read, else 0.
     /// </summary>
-    public static unsafe int ags(void* hBarcode, uint iRow, uint iPos, ushort* runs, uint index, uint length, uint quiet_size, ushort interleaved, int bar_count)
+    public static unsafe int _code25_read_barcode(void* hBarcode, uint iRow, uint iPos, ushort* runs, uint index, uint length, uint quiet_size, ushort interleaved, int bar_count)
     {
         byte* p = (byte*)*(int*)((byte*)hBarcode + 4);
         int i = (int)index, n = (int)length;

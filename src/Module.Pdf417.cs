@@ -735,7 +735,7 @@ internal partial class Module
 	/// <summary>
 	/// Maps eight element widths in modules, s[0] through s[7], to a codeword of cluster 6, or -1.
 	/// </summary>
-	public static unsafe int aky(int* s)
+	public static unsafe int Pdf417Cluster6(int* s)
 	{
 		// Generated from the cluster 6 bar-space patterns of the PDF417 standard (bwip-js holds them).
 		int w0 = s[0];

@@ -128,7 +128,7 @@ internal partial class Module
         int saved = *(int*)(h + 1426916);
         *(int*)(h + 1426916) = Math.Max(1, *(int*)(h + 3059112));
         tagDMEC* dmec = (tagDMEC*)calloc(9420, 1);
-        aof(dmec, 0x1D);
+        GaloisInit(dmec, 0x1D);
         for (int i = 0; i < n; i++)
         {
             c[4 * i] /= c[4 * i + 3];
@@ -554,11 +554,11 @@ internal partial class Module
             byte* s = blk + b * shortLength + Math.Max(0, b - shortBlocks);
             int size = shortLength + (b >= shortBlocks ? 1 : 0);
             for (int i = 0; i < size; i++)
-                s[i] = (byte)aod(dmec, s[i], *(int*)((byte*)dmec + 4 * ((255 - (size - 1 - i)) % 255)));
+                s[i] = (byte)GaloisMultiply(dmec, s[i], *(int*)((byte*)dmec + 4 * ((255 - (size - 1 - i)) % 255)));
             if (_st_rs_decode(dmec, s, size, ecc / 2, 1, 0) < 0)
                 ok = 0;
             for (int i = 0; i < size - ecc; i++)
-                g[n++] = (byte)aod(dmec, s[i], *(int*)((byte*)dmec + 4 * (size - 1 - i)));
+                g[n++] = (byte)GaloisMultiply(dmec, s[i], *(int*)((byte*)dmec + 4 * (size - 1 - i)));
         }
         free(blk);
         int group = version < 10 ? 0 : version < 27 ? 1 : 2;

@@ -1,15 +1,15 @@
 internal partial class Module
 {
     /// <summary>
-    /// Corrects up to rssize wrong words of a Reed-Solomon block over the field aof built (roots
+    /// Corrects up to rssize wrong words of a Reed-Solomon block over the field GaloisInit built (roots
     /// 2^1 .. 2^(2*rssize), as Data Matrix uses): size words read at sym+v in isize-byte steps,
-    /// the first the highest power. aog gives the syndromes; the error locator comes from the
+    /// the first the highest power. GaloisSyndromes gives the syndromes; the error locator comes from the
     /// largest solvable system of its rows, its roots by trying every position, and the error
     /// values from the first syndromes. Returns the number of words corrected, or -1.
     /// </summary>
     public static unsafe int _st_rs_decode(tagDMEC* dmec, byte* sym, int size, int rssize, int isize, int v)
     {
-        aog(dmec, sym, size, rssize, isize, v);
+        GaloisSyndromes(dmec, sym, size, rssize, isize, v);
         int* s = (int*)((byte*)dmec + 3068);
         int nonzero = 0;
         for (int j = 0; j < 2 * rssize; j++)
@@ -21,7 +21,7 @@ internal partial class Module
         int* where = stackalloc int[37];
         for (int nu = rssize; nu > 0; nu--)
         {
-            // Rows r of aog's table hold S_r .. S_(r+rssize): the locator's system for nu errors.
+            // Rows r of GaloisSyndromes's table hold S_r .. S_(r+rssize): the locator's system for nu errors.
             for (int r = 0; r < nu; r++)
             {
                 int* row = (int*)((byte*)dmec + 4092 + 148 * r);
@@ -38,14 +38,14 @@ internal partial class Module
             int found = 0;
             for (int k = 0; k < size && found <= nu; k++)
             {
-                // Word k stands at power size-1-k; aog scales each syndrome one power up, so its
+                // Word k stands at power size-1-k; GaloisSyndromes scales each syndrome one power up, so its
                 // locator is 2^(size-k), a root of Lambda at its inverse.
                 int inverse = *(int*)((byte*)dmec + 4 * ((255 - (size - k) % 255) % 255));
                 int sum = 0, power = 1;
                 for (int i = 0; i <= nu; i++)
                 {
-                    sum ^= aod(dmec, locator[i], power);
-                    power = aod(dmec, power, inverse);
+                    sum ^= GaloisMultiply(dmec, locator[i], power);
+                    power = GaloisMultiply(dmec, power, inverse);
                 }
                 if (sum == 0)
                 {
@@ -64,7 +64,7 @@ internal partial class Module
                     int x = *(int*)((byte*)dmec + 4 * ((size - where[i]) % 255));
                     int power = x;
                     for (int t = 0; t < j; t++)
-                        power = aod(dmec, power, x);
+                        power = GaloisMultiply(dmec, power, x);
                     a[j * 37 + i] = power;
                 }
                 a[j * 37 + nu] = s[j];
@@ -99,14 +99,14 @@ internal partial class Module
             }
             int d = a[c * 37 + c];
             for (int k = 0; k <= n; k++)
-                a[c * 37 + k] = aoe(dmec, a[c * 37 + k], d);
+                a[c * 37 + k] = GaloisDivide(dmec, a[c * 37 + k], d);
             for (int r = 0; r < n; r++)
             {
                 int f = a[r * 37 + c];
                 if (r == c || f == 0)
                     continue;
                 for (int k = 0; k <= n; k++)
-                    a[r * 37 + k] ^= aod(dmec, f, a[c * 37 + k]);
+                    a[r * 37 + k] ^= GaloisMultiply(dmec, f, a[c * 37 + k]);
             }
         }
         return 0;

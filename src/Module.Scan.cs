@@ -370,7 +370,7 @@ internal partial class Module
     /// Makes the runs of one line and hands them to the reader of every symbology switched on;
     /// returns how many reads the line gave.
     /// </summary>
-    public static unsafe int ahu(void* hBarcode, int nRow, ushort* scan_direction)
+    public static unsafe int ScanRow(void* hBarcode, int nRow, ushort* scan_direction)
     {
         byte* p = (byte*)*(int*)((byte*)hBarcode + 4);
         ushort* runs = (ushort*)*(int*)((byte*)hBarcode + 1426740);
@@ -655,7 +655,7 @@ internal partial class Module
     /// changes nothing when none is kept; otherwise the others are freed and the kept ones sorted
     /// top to bottom, left to right.
     /// </summary>
-    public static unsafe int aiq(void* hBarcode, int mode)
+    public static unsafe int ChooseResults(void* hBarcode, int mode)
     {
         byte* h = (byte*)hBarcode;
         byte* p = (byte*)*(int*)(h + 4);
@@ -714,7 +714,7 @@ internal partial class Module
     /// Copies row line (its bits, one byte per pixel) into pixels; pixels outside start..end
     /// (either -1: no bound) are left white.
     /// </summary>
-    public static unsafe void afi(void* hBarcode, tagBITMAP* pBitmap, byte* row, byte* pixels, int start, int end)
+    public static unsafe void RowToPixels(void* hBarcode, tagBITMAP* pBitmap, byte* row, byte* pixels, int start, int end)
     {
         load_row(pBitmap, (int)(row - (byte*)pBitmap->pRow) / pBitmap->biWidth, pixels);
         _st_clip_pixels(pixels, *(int*)((byte*)pBitmap + 4), start, end);
@@ -723,7 +723,7 @@ internal partial class Module
     /// <summary>
     /// Copies column line into pixels, one byte per pixel from the page's top row down.
     /// </summary>
-    public static unsafe void afk(void* hBarcode, tagBITMAP* pBitmap, byte* pixels, int line, int start, int end)
+    public static unsafe void ColumnToPixels(void* hBarcode, tagBITMAP* pBitmap, byte* pixels, int line, int start, int end)
     {
         int height = *(int*)((byte*)pBitmap + 8);
         byte* column = (byte*)pBitmap->pRow + (line >> 3);
@@ -745,7 +745,7 @@ internal partial class Module
     /// Pixels to run lengths, white first (a first run of 0 when the line starts black) and white
     /// last (a closing 0 when it ends black), so runs at odd indices are bars. Returns the count.
     /// </summary>
-    public static unsafe int afh(void* hBarcode, byte* pixels, int len, ushort* out_ptr, int isRow)
+    public static unsafe int PixelsToRuns(void* hBarcode, byte* pixels, int len, ushort* out_ptr, int isRow)
     {
         int count = 0;
         int colour = 0;
@@ -781,7 +781,7 @@ internal partial class Module
     /// <summary>
     /// Adds a copy of a line's runs to the front of the run cache.
     /// </summary>
-    public static unsafe void afr(void* hBarcode, ushort* runs, int count, int line)
+    public static unsafe void runCacheAdd(void* hBarcode, ushort* runs, int count, int line)
     {
         int* head = (int*)((byte*)hBarcode + 1426800);
         rundata* node = (rundata*)malloc(16);
@@ -830,7 +830,7 @@ internal partial class Module
             _st_reverse_runs(out_ptr, count);
         }
         if (bUseCache != 0 && *(byte*)(h + 3057140) != 0)
-            afr(hBarcode, out_ptr, count, line);
+            runCacheAdd(hBarcode, out_ptr, count, line);
         return count;
     }
 }

@@ -2,7 +2,7 @@ internal partial class Module
 {
     /// <summary>
     /// Creates a reading session: one zeroed block of 3059400 bytes holding the default settings.
-    /// Session offsets (bytes) added here, beside those the first commit reads:
+    /// Session offsets (bytes):
     /// +4 tagST_PROPERTIES* settings (436 bytes; offsets below), +8 results of the last read,
     /// +276 ushort line kind (5 rows, 10 columns), +556 Pattern (malloc'd text or 0),
     /// +842 ushort mirror width (line length when the line is read reversed, else 0),

@@ -37,7 +37,7 @@ internal partial class Module
     /// A digit from the four runs at index, matched against the table widths scaled by
     /// iModuleSize (matchUpcPattern): 0..9 A set, 10..19 B set, or -1.
     /// </summary>
-    public static unsafe int agc(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int* even_ch, int* odd_ch)
+    public static unsafe int decodeUpcDigitScaled(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int* even_ch, int* odd_ch)
     {
         return matchUpcPattern(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, 20);
     }
@@ -46,7 +46,7 @@ internal partial class Module
     /// A digit from the four runs at index rounded to whole modules summing to seven, found in
     /// the table (findUpcPattern): 0..9 A set, 10..19 B set, or -1.
     /// </summary>
-    public static unsafe int agd(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int* even_ch, int* odd_ch)
+    public static unsafe int decodeUpcDigitRounded(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int* even_ch, int* odd_ch)
     {
         if (index + 4 > length)
             return -1;
@@ -348,7 +348,7 @@ internal partial class Module
     /// <summary>
     /// The value of a DataBar omnidirectional character of eight runs (runs[0], runs[step], ...,
     /// odd elements first) of 16 modules (outside) or 15 (inside); its widths go to w. Odd and
-    /// even widths are valued by aou in the group the odd modules give. Returns -1 when invalid.
+    /// even widths are valued by DatabarWidthValue in the group the odd modules give. Returns -1 when invalid.
     /// </summary>
     public static unsafe int _st_databar_char(ushort* runs, int step, int modules, int* w)
     {
@@ -373,8 +373,8 @@ internal partial class Module
                 return -1;
         }
         if (outside)
-            return new[] { 0, 161, 961, 2015, 2715 }[g] + aou(odd, 4, widest, 1) * new[] { 1, 10, 34, 70, 126 }[g] + aou(even, 4, 9 - widest, 0);
-        return new[] { 0, 336, 1036, 1516 }[g] + aou(odd, 4, widest, 0) + aou(even, 4, 9 - widest, 1) * new[] { 4, 20, 48, 81 }[g];
+            return new[] { 0, 161, 961, 2015, 2715 }[g] + DatabarWidthValue(odd, 4, widest, 1) * new[] { 1, 10, 34, 70, 126 }[g] + DatabarWidthValue(even, 4, 9 - widest, 0);
+        return new[] { 0, 336, 1036, 1516 }[g] + DatabarWidthValue(odd, 4, widest, 0) + DatabarWidthValue(even, 4, 9 - widest, 1) * new[] { 4, 20, 48, 81 }[g];
     }
 
     /// <summary>
@@ -401,7 +401,7 @@ internal partial class Module
         }
         if (c1 < 0 || c2 < 0 || spaceModules != 8 || w[40] != 1 || w[41] != 1)
             return 0;
-        int seq = 21 * aou(spaces, 6, 3, 1) + aou(bars, 6, 3, 1), check = -1;
+        int seq = 21 * DatabarWidthValue(spaces, 6, 3, 1) + DatabarWidthValue(bars, 6, 3, 1), check = -1;
         for (int k = 0, n = 0; k < DatabarLimitedChecks.Length; n += DatabarLimitedChecks[k + 1] - DatabarLimitedChecks[k] + 1, k += 2)
         {
             if (seq >= DatabarLimitedChecks[k] && seq <= DatabarLimitedChecks[k + 1])
@@ -442,7 +442,7 @@ internal partial class Module
                 return -1;
         }
         return new[] { 0, 183064, 820064, 1000776, 1491021, 1979845, 1996939 }[g]
-            + aou(odd, 7, widest, 1) * new[] { 28, 728, 6454, 203, 2408, 1, 16632 }[g] + aou(even, 7, 9 - widest, 0);
+            + DatabarWidthValue(odd, 7, widest, 1) * new[] { 28, 728, 6454, 203, 2408, 1, 16632 }[g] + DatabarWidthValue(even, 7, 9 - widest, 0);
     }
 
     /// <summary>

@@ -412,8 +412,8 @@ internal partial class Module {
         if (tempLine == null) {
             return 0;
         }
-        afi(hBarcode, pBitmap, bmp32_ptr, tempLine, start, end);
-        int lenParray = afh(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 4)), out_ptr, 1);
+        RowToPixels(hBarcode, pBitmap, bmp32_ptr, tempLine, start, end);
+        int lenParray = PixelsToRuns(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 4)), out_ptr, 1);
         // tempLine is freed before returning on every path after a successful malloc.
         free(tempLine);
         return lenParray;
@@ -424,8 +424,8 @@ internal partial class Module {
         if (tempLine == null) {
             return 0;
         }
-        afk(hBarcode, pBitmap, tempLine, line, start, end);
-        int lenParray = afh(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 8)), out_ptr, 0);
+        ColumnToPixels(hBarcode, pBitmap, tempLine, line, start, end);
+        int lenParray = PixelsToRuns(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 8)), out_ptr, 0);
         free(tempLine);
         return lenParray;
     }
@@ -453,7 +453,7 @@ internal partial class Module {
             _st_reverse_runs(out_ptr, lenParray);
         }
         if (bUseCache != 0 && (*(byte*)(((nint)hBarcode) + 3057140)) != 0) {
-            afr(hBarcode, out_ptr, lenParray, line);
+            runCacheAdd(hBarcode, out_ptr, lenParray, line);
         }
         return lenParray;
     }
@@ -778,22 +778,22 @@ internal partial class Module {
         return -1;
     }
     /// <summary>
-    /// Odd rows try agc first and even rows try agd first, then each falls back to the other.
+    /// Odd rows try decodeUpcDigitScaled first and even rows try decodeUpcDigitRounded first, then each falls back to the other.
     /// Results 0 to 9 are reported through even_ch, and results of 10 and above through odd_ch as
     /// retval % 10.
     /// </summary>
     public static unsafe int decodeUpcDigit(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int* even_ch, int* odd_ch) {
         int retval;
         if ((iRow & 1) != 0) {
-            retval = agc(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+            retval = decodeUpcDigitScaled(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
             if (retval < 0) {
-                retval = agd(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+                retval = decodeUpcDigitRounded(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
             }
         }
         else {
-            retval = agd(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+            retval = decodeUpcDigitRounded(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
             if (retval < 0) {
-                retval = agc(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
+                retval = decodeUpcDigitScaled(hBarcode, runs, iRow, index, iModuleSize, length, upc_table, even_ch, odd_ch);
             }
         }
         if (retval < 0) {

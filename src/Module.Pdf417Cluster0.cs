@@ -13,7 +13,7 @@ internal partial class Module {
     /// scaled to that total first. Any width of zero or below never matches, because every
     /// comparison is against a positive constant. The memory behind s is only read, never written.
     /// </summary>
-    public static unsafe int akw(int* s)
+    public static unsafe int Pdf417Cluster0(int* s)
     {
         // The @ prefix lets keywords such as as, do, if, in, is and or serve as local names; they
         // are plain ints. One local is reused in different branches for different positions. The

@@ -7,7 +7,7 @@ partial class Module
 	/// to the lower index, because only a strictly larger width replaces the current pick. With alt
 	/// nonzero, the third-widest is replaced by the fourth-widest.
 	/// </summary>
-	public static unsafe int ams(int* width, int alt)
+	public static unsafe int GetWideMask9FromWidths(int* width, int alt)
 	{
 		int num = 0;
 		int num2 = -1;
@@ -99,10 +99,10 @@ partial class Module
 	/// Traces the row below first into bottomLine, then row + 1 into topLine. Both calls share the
 	/// width and count buffers.
 	/// </summary>
-	public static unsafe void amt(void* hBarcode, uint iPos, ushort* runs, uint row, int target_width, int tolerance, int nModules, int* width, int* count, int max_run, int* topLine, int* bottomLine)
+	public static unsafe void TraceRowsAround(void* hBarcode, uint iPos, ushort* runs, uint row, int target_width, int tolerance, int nModules, int* width, int* count, int max_run, int* topLine, int* bottomLine)
 	{
-		amu(hBarcode, iPos, runs, row, target_width, tolerance, -1, nModules, width, count, max_run, bottomLine);
-		amu(hBarcode, iPos, runs, row + 1, target_width, tolerance, 1, nModules, width, count, max_run, topLine);
+		TraceRows(hBarcode, iPos, runs, row, target_width, tolerance, -1, nModules, width, count, max_run, bottomLine);
+		TraceRows(hBarcode, iPos, runs, row + 1, target_width, tolerance, 1, nModules, width, count, max_run, topLine);
 	}
 
 	/// <summary>
@@ -217,7 +217,7 @@ partial class Module
 	/// the checked angle. Every side must be at least 20 pixels long, which is a squared length of
 	/// 400.
 	/// </summary>
-	public static unsafe int anb(void* hBarcode, tagDataMatrixBarcode* dmbar)
+	public static unsafe int CheckDatamatrixCorners(void* hBarcode, tagDataMatrixBarcode* dmbar)
 	{
 		int num = *(int*)((byte*)dmbar + 12) - *(int*)((byte*)dmbar + 20);
 		int num2 = *(int*)((byte*)dmbar + 8) - *(int*)((byte*)dmbar + 16);
@@ -288,7 +288,7 @@ partial class Module
 	/// The values at 8280/8284 are only multiplied. The origin is then zeroed, so a repeat call
 	/// with factor 1 changes nothing. Example: x 110 with origin 100 and factor 2 gives 20.
 	/// </summary>
-	public static unsafe void anc(void* hBarcode, tagDataMatrixBarcode* dmbar)
+	public static unsafe void ScaleDatamatrixCorners(void* hBarcode, tagDataMatrixBarcode* dmbar)
 	{
 		int num = *(int*)((byte*)dmbar + 8292);
 		if (num <= 1)
@@ -331,7 +331,7 @@ partial class Module
 	/// - 1. Example: bytes 6 and 65 give v = 1600, so c = {1, 0, 0}. Two zero bytes give v = -1 and
 	/// negative remainders.
 	/// </summary>
-	public static unsafe void anl(void* hBarcode, tagDataMatrixBarcode* dmbar, byte* data, int* c)
+	public static unsafe void UnpackBase40(void* hBarcode, tagDataMatrixBarcode* dmbar, byte* data, int* c)
 	{
 		int num = *data * 256 + data[1];
 		int num2 = --num % 40;
@@ -346,7 +346,7 @@ partial class Module
 	/// Splits three bytes into four 6-bit values, high bits first. Example: 0xFF, 0x00, 0xFF give
 	/// 63, 48, 3, 63.
 	/// </summary>
-	public static unsafe void anm(void* hBarcode, tagDataMatrixBarcode* dmbar, byte* data, int* c)
+	public static unsafe void UnpackEdifact(void* hBarcode, tagDataMatrixBarcode* dmbar, byte* data, int* c)
 	{
 		*c = *data >> 2;
 		*(int*)(c + 1) = ((*data & 3) << 4) | (data[1] >> 4);
@@ -358,7 +358,7 @@ partial class Module
 	/// Undoes the 255-state randomising at position pos by subtracting (149*pos mod 255) + 1 and
 	/// wrapping with 256. Example: val 10 at pos 1 gives 10 - 150 + 256 = 116.
 	/// </summary>
-	public static int ann(int val, int pos)
+	public static int Unrandomize255(int val, int pos)
 	{
 		int num = val - pos * 149 % 255 - 1;
 		if (num >= 0)
@@ -374,7 +374,7 @@ partial class Module
 	/// 4..14. Returns 1 only when exactly one side has a hit. When len is 4 or less the offsets
 	/// include 0, so a hit on iRow itself counts on both sides and the result is 0.
 	/// </summary>
-	public static unsafe int ans(void* hBarcode, tagDataMatrixBarcode* dmbar, uint iRow, int iPos, int len)
+	public static unsafe int IsDatamatrixEdge(void* hBarcode, tagDataMatrixBarcode* dmbar, uint iRow, int iPos, int len)
 	{
 		int num = 14;
 		if (len < 14)
@@ -390,7 +390,7 @@ partial class Module
 		for (int i = num - 4; i < num; i++)
 		{
 			int num2 = (int)iRow - i;
-			if (anr(hBarcode, dmbar, iPos, num2) != 0)
+			if (IsBlackInLine(hBarcode, dmbar, iPos, num2) != 0)
 			{
 				flag = true;
 				break;
@@ -400,7 +400,7 @@ partial class Module
 		for (int i = num - 4; i < num; i++)
 		{
 			int num2 = i + (int)iRow;
-			if (anr(hBarcode, dmbar, iPos, num2) != 0)
+			if (IsBlackInLine(hBarcode, dmbar, iPos, num2) != 0)
 			{
 				if (flag)
 				{
@@ -423,7 +423,7 @@ partial class Module
 	/// Accepts even counts from 8 to 144. Above 26 a count must also be a multiple of 4 and at
 	/// least 32, so 28 and 30 fail.
 	/// </summary>
-	public static unsafe int any(void* hBarcode, int nModules)
+	public static unsafe int CheckDatamatrixSize(void* hBarcode, int nModules)
 	{
 		if (nModules < 8 || nModules > 144)
 		{
@@ -445,10 +445,10 @@ partial class Module
 
 	/// <summary>
 	/// The buffer at 36 holds one short per count at 1426768, plus 20 spare bytes, and stays with
-	/// dmbar until aoc frees it. The factor 1.0 at 8456 makes anc choose 2 unless it is changed
+	/// dmbar until FreeDatamatrix frees it. The factor 1.0 at 8456 makes ScaleDatamatrixCorners choose 2 unless it is changed
 	/// first.
 	/// </summary>
-	public static unsafe void aob(void* hBarcode, tagDataMatrixBarcode* dmbar)
+	public static unsafe void InitDatamatrix(void* hBarcode, tagDataMatrixBarcode* dmbar)
 	{
 		*(int*)((byte*)dmbar + 32) = 0;
 		*(int*)((byte*)dmbar + 40) = 0;
@@ -469,7 +469,7 @@ partial class Module
 	/// Frees the buffer at 36 unconditionally and those at 72, 32 and 40 only when set. Pointers
 	/// are read back as 32-bit ints, so this layout assumes a 32-bit process.
 	/// </summary>
-	public static unsafe void aoc(tagDataMatrixBarcode* dmbar)
+	public static unsafe void FreeDatamatrix(tagDataMatrixBarcode* dmbar)
 	{
 		void* ptr = (void*)(*(int*)((byte*)dmbar + 36));
 		free(ptr);
@@ -493,10 +493,10 @@ partial class Module
 	}
 
 	/// <summary>
-	/// GF(256) multiply using aof's tables: antilog at offset 0 and log at offset 1020. Zero
+	/// GF(256) multiply using GaloisInit's tables: antilog at offset 0 and log at offset 1020. Zero
 	/// operands return 0 without reading log[0]. Example: 2*2 has logs 1+1 = 2, giving 4.
 	/// </summary>
-	public static unsafe int aod(tagDMEC* dmec, int p1, int p2)
+	public static unsafe int GaloisMultiply(tagDMEC* dmec, int p1, int p2)
 	{
 		if (p1 != 0 && p2 != 0)
 		{
@@ -516,7 +516,7 @@ partial class Module
 	/// GF(256) divide p1 by p2. A zero divisor returns 0 instead of failing. Example: 4/2 has logs
 	/// 2-1 = 1, giving 2.
 	/// </summary>
-	public static unsafe int aoe(tagDMEC* dmec, int p1, int p2)
+	public static unsafe int GaloisDivide(tagDMEC* dmec, int p1, int p2)
 	{
 		if (p2 == 0)
 		{
@@ -547,7 +547,7 @@ partial class Module
 	/// Doubling past 255 XORs with GEN+256, so 128*2 = 256 becomes GEN. log[0] stays 0 and must not
 	/// be read for a zero element.
 	/// </summary>
-	public static unsafe void aof(tagDMEC* dmec, int GEN)
+	public static unsafe void GaloisInit(tagDMEC* dmec, int GEN)
 	{
 		tagDMEC* ptr = (tagDMEC*)((byte*)dmec + 1020);
 		uint num = 256u;
@@ -576,7 +576,7 @@ partial class Module
 	/// so syndrome j sums word k times 2^((size-k)(j+1)). A single subtraction of 255 suffices only
 	/// while size is at most 255.
 	/// </summary>
-	public static unsafe void aog(tagDMEC* dmec, byte* sym, int size, int rssize, int isize, int v)
+	public static unsafe void GaloisSyndromes(tagDMEC* dmec, byte* sym, int size, int rssize, int isize, int v)
 	{
 		int num = 0;
 		if (0 < size)
@@ -679,7 +679,7 @@ partial class Module
 	/// Marks one module as chr*10 + bit. Negative coordinates wrap to the far edge with the extra
 	/// shift 4 - (n+4)%8. Example: nrow 10 turns row -1 into row 9 and moves col by 4 - 6 = -2.
 	/// </summary>
-	public static unsafe void aol(int* array, int nrow, int ncol, int row, int col, int chr, int bit)
+	public static unsafe void PlaceModule(int* array, int nrow, int ncol, int row, int col, int chr, int bit)
 	{
 		if (row < 0)
 		{
@@ -698,9 +698,9 @@ partial class Module
 
 	/// <summary>
 	/// Places a word's eight modules in a block ending at (row, col). Bits 1-2 go at row-2, bits
-	/// 3-5 at row-1 and bits 6-8 at row, each group starting at col-2 and wrapped as in aol.
+	/// 3-5 at row-1 and bits 6-8 at row, each group starting at col-2 and wrapped as in PlaceModule.
 	/// </summary>
-	public static unsafe void aom(int* array, int nrow, int ncol, int row, int col, int chr)
+	public static unsafe void PlaceUtah(int* array, int nrow, int ncol, int row, int col, int chr)
 	{
 		int num2 = col - 2;
 		int num3 = row - 2;
@@ -829,7 +829,7 @@ partial class Module
 	/// Fixed corner: bits 1-3 on the last row at columns 0-2, bits 4-5 on row 0 in the last two
 	/// columns, and bits 6-8 down the last column in rows 1-3.
 	/// </summary>
-	public static unsafe void aon(int* array, int nrow, int ncol, int chr)
+	public static unsafe void PlaceCorner1(int* array, int nrow, int ncol, int chr)
 	{
 		int num = 0;
 		int num2 = nrow - 1;
@@ -925,7 +925,7 @@ partial class Module
 	/// Corner: bits 1-3 in column 0 of the last three rows, bits 4-7 along row 0 in the last four
 	/// columns, and bit 8 at row 1 of the last column.
 	/// </summary>
-	public static unsafe void aoo(int* array, int nrow, int ncol, int chr)
+	public static unsafe void PlaceCorner2(int* array, int nrow, int ncol, int chr)
 	{
 		int num = 0;
 		int num2 = nrow - 3;
@@ -1021,7 +1021,7 @@ partial class Module
 	/// Corner: bits 1-3 in column 0 of the last three rows, bits 4-5 at row 0 in the last two
 	/// columns, and bits 6-8 down the last column in rows 1-3.
 	/// </summary>
-	public static unsafe void aop(int* array, int nrow, int ncol, int chr)
+	public static unsafe void PlaceCorner3(int* array, int nrow, int ncol, int chr)
 	{
 		int num = 0;
 		int num2 = nrow - 3;
@@ -1117,7 +1117,7 @@ partial class Module
 	/// Corner: bit 1 at the last row, column 0, and bit 2 at the last row, last column. Bits 3-5 go
 	/// on row 0 and bits 6-8 on row 1, each in the last three columns.
 	/// </summary>
-	public static unsafe void aoq(int* array, int nrow, int ncol, int chr)
+	public static unsafe void PlaceCorner4(int* array, int nrow, int ncol, int chr)
 	{
 		int num = 0;
 		int num2 = nrow - 1;
@@ -1210,7 +1210,7 @@ partial class Module
 	/// 0 for no runs. Example: 41 and 2 give 20 and pass, while 42 and 2 fail. Runs must be nonzero
 	/// or the division throws.
 	/// </summary>
-	public static unsafe int aor(ushort* runs, int count)
+	public static unsafe int AreRunsBalanced(ushort* runs, int count)
 	{
 		if (count == 0)
 		{
@@ -1251,7 +1251,7 @@ partial class Module
 	/// products small. Each division is exact because any k consecutive integers are divisible by
 	/// k!. Example: C(5,2) goes 5/1 = 5, then 20/2 = 10.
 	/// </summary>
-	public static int aot(int n, int r)
+	public static int Binomial(int n, int r)
 	{
 		int num = n - r;
 		int num2;
@@ -1294,7 +1294,7 @@ partial class Module
 	/// widths capped at maxWidth. With noNarrow 0, patterns lacking a width-1 element are excluded
 	/// from the count. Example: {1,2} gives 0 and {2,1} gives 1.
 	/// </summary>
-	public static unsafe int aou(int* widths, int elements, int maxWidth, int noNarrow)
+	public static unsafe int DatabarWidthValue(int* widths, int elements, int maxWidth, int noNarrow)
 	{
 		int num = 0;
 		int num5 = 0;
@@ -1320,10 +1320,10 @@ partial class Module
 				int num17 = num16;
 				do
 				{
-					int num11 = aot(num8 - 1, num16 - 1);
+					int num11 = Binomial(num8 - 1, num16 - 1);
 					if (noNarrow == 0 && num5 == 0 && num9 >= num16)
 					{
-						num11 -= aot(num9 - 1, num16 - 1);
+						num11 -= Binomial(num9 - 1, num16 - 1);
 					}
 
 					if (num16 > 1)
@@ -1337,7 +1337,7 @@ partial class Module
 							int num15 = 1 - maxWidth + num9;
 							while (true)
 							{
-								num12 += aot(num14, num13);
+								num12 += Binomial(num14, num13);
 								num14++;
 								num15--;
 								if (num15 == 0)

@@ -14,7 +14,7 @@ internal partial class Module
 	/// from this table, and no arithmetic here derives them from the widths, so a pattern added to
 	/// the tree needs its value written in by hand.
 	/// </summary>
-	public static unsafe int akx(int* s)
+	public static unsafe int Pdf417Cluster3(int* s)
 	{
 		// The six tests on s[0] are plain ifs rather than an else chain. Each compares the same
 		// value against a different number, so at most one block can run, and a block that finds

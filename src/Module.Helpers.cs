@@ -37,7 +37,7 @@ internal partial class Module
 
     public static unsafe int _code25_check_for_barcode(void* hBarcode, uint iRow, uint iPos, ushort* runs, uint index, uint length, uint quiet_size, ushort interleaved, int bar_count)
     {
-        return ags(hBarcode, iRow, iPos, runs, index, length, quiet_size, interleaved, bar_count) == 0 ? 0 : 1;
+        return _code25_read_barcode(hBarcode, iRow, iPos, runs, index, length, quiet_size, interleaved, bar_count) == 0 ? 0 : 1;
     }
 
     /// <summary>
@@ -371,7 +371,7 @@ internal partial class Module
 	public static unsafe int ScanRowWithStreak(void* hBarcode, int nRow, ushort* scan_direction)
 	{
 		*(sbyte*)((nint)hBarcode + 3058892) = 0;
-		int result = ahu(hBarcode, nRow, scan_direction);
+		int result = ScanRow(hBarcode, nRow, scan_direction);
 		if (*(byte*)((nint)hBarcode + 3058892) != 0)
 		{
 			*(sbyte*)((nint)hBarcode + 3058893) = (sbyte)(*(byte*)((nint)hBarcode + 3058893) + 1);
@@ -523,8 +523,8 @@ internal partial class Module
     /// </summary>
     public static unsafe void _st_best_bet(void* hBarcode)
     {
-        if (aiq(hBarcode, 1) == 0)
-            aiq(hBarcode, 0);
+        if (ChooseResults(hBarcode, 1) == 0)
+            ChooseResults(hBarcode, 0);
     }
 
     /// <summary>

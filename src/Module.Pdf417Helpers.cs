@@ -142,15 +142,15 @@ internal partial class Module
 		int result;
 		if (K == 0)
 		{
-			result = akw(s);
+			result = Pdf417Cluster0(s);
 		}
 		else if (K == 3)
 		{
-			result = akx(s);
+			result = Pdf417Cluster3(s);
 		}
 		else if (K == 6)
 		{
-			result = aky(s);
+			result = Pdf417Cluster6(s);
 		}
 		else
 		{
