@@ -136,22 +136,22 @@ internal partial class Module {
     [System.Security.SuppressUnmanagedCodeSecurityAttribute()]
     public static extern unsafe int asw(void* p0, uint p1, void* p2);
     public static float fabsf(float _X) {
-        return (float)(System.Math.Abs((double)_X));
+        return System.Math.Abs(_X);
     }
     public static int abs(int _X) {
         return System.Math.Abs(_X);
     }
     public static float abs(float _X) {
-        return (float)(System.Math.Abs((double)_X));
+        return System.Math.Abs(_X);
     }
     public static float fabs(float _X) {
-        return (float)(System.Math.Abs((double)_X));
+        return System.Math.Abs(_X);
     }
     /// <summary>
     /// Returns 1 when the difference is at most t, including when it equals t, and 0 otherwise.
     /// </summary>
     public static ushort IsClose(float a, float b, float t) {
-        if ((float)(System.Math.Abs((double)(a - b))) <= t) {
+        if (System.Math.Abs(a - b) <= t) {
             return 1;
         }
         return 0;
@@ -174,12 +174,12 @@ internal partial class Module {
     /// so callers need a copy if they want the original pixels.
     /// </summary>
     public static unsafe void _st_select_scan_rect(void* hBarcode, byte* image_ptr, int image_width, int image_width_bytes, int bitsPixel, int image_length, int tlx, int tly, int brx, int bry, int mapping_mode) {
-        byte* iip;
+        byte* row;
         int i;
         int j;
-        int x;
-        int pixLen;
-        iip = image_ptr;
+        int xStart;
+        int xEnd;
+        row = image_ptr;
         // A tlx of -1 selects the whole image and leaves the pixels untouched. The other corner
         // arguments are ignored in this case.
         if (tlx == -1) {
@@ -220,27 +220,27 @@ internal partial class Module {
             *(int*)(((nint)hBarcode) + 672784) = image_width;
         }
         // For 1-bit images the x range is turned into byte indices. For example, brx 17 gives
-        // pixLen (16/8)+1 = 3, and tlx 9 gives x = 1. Whole bytes are kept, so up to 7 pixels
+        // xEnd (16/8)+1 = 3, and tlx 9 gives xStart = 1. Whole bytes are kept, so up to 7 pixels
         // beyond the edge survive.
         if (bitsPixel == 1) {
-            pixLen = (((brx - 1) / 8) + 1);
-            x = (tlx / 8);
+            xEnd = (((brx - 1) / 8) + 1);
+            xStart = (tlx / 8);
         }
         else {
-            pixLen = brx;
-            x = tlx;
+            xEnd = brx;
+            xStart = tlx;
         }
         i = 0;
         if (0 < image_length) {
             while (true) {
-                // Rows from y0 to y1 inclusive keep their bytes between x and pixLen, also
+                // Rows from y0 to y1 inclusive keep their bytes between xStart and xEnd, also
                 // inclusive. Every byte in every other row is cleared.
                 if (i >= y0 && i <= y1) {
                     j = 0;
                     if (0 < image_width_bytes) {
                         do {
-                            if (j < x | j > pixLen) {
-                                *(sbyte*)(((nint)iip) + j) = 0;
+                            if (j < xStart | j > xEnd) {
+                                *(sbyte*)(((nint)row) + j) = 0;
                             }
                             j++;
                         } while (j < image_width_bytes);
@@ -250,7 +250,7 @@ internal partial class Module {
                     j = 0;
                     if (0 < image_width_bytes) {
                         while (true) {
-                            *(sbyte*)(((nint)iip) + j) = 0;
+                            *(sbyte*)(((nint)row) + j) = 0;
                             j++;
                             if (j >= image_width_bytes) {
                                 break;
@@ -258,7 +258,7 @@ internal partial class Module {
                         }
                     }
                 }
-                iip = (iip + image_width_bytes);
+                row = (row + image_width_bytes);
                 i++;
                 if (i >= image_length) {
                     break;
@@ -272,74 +272,74 @@ internal partial class Module {
     /// </summary>
     public static unsafe void _st_remove_runs(void* hBarcode, byte* in_ptr, uint sz, ushort limit) {
         byte bitmask;
-        uint byte_ptr;
-        uint bit_ptr;
-        int uuLog_ptr0;
-        int k;
+        uint byteIndex;
+        uint bitIndex;
+        int runStart;
+        int toClear;
         int only_zeros;
-        byte bitmask2;
-        bitmask2 = 128;
-        uuLog_ptr0 = 0;
+        byte lastClearMask;
+        lastClearMask = 128;
+        runStart = 0;
         only_zeros = 1;
-        k = 0;
-        byte_ptr = 0;
+        toClear = 0;
+        byteIndex = 0;
         if (0 < sz) {
             while (true) {
                 bitmask = 128;
-                bit_ptr = 0;
+                bitIndex = 0;
                 while (true) {
-                    // While k is positive the loop is in clearing mode. Each step clears one bit
-                    // and counts k down.
-                    int prev_k = k;
-                    k--;
-                    if (prev_k <= 0) {
+                    // While toClear is positive the loop is in clearing mode. Each step clears one bit
+                    // and counts toClear down.
+                    int prevToClear = toClear;
+                    toClear--;
+                    if (prevToClear <= 0) {
                         if (only_zeros != 0) {
-                            if ((*(byte*)(((nint)in_ptr) + byte_ptr) & bitmask) != 0) {
+                            if ((*(byte*)(((nint)in_ptr) + byteIndex) & bitmask) != 0) {
                                 only_zeros = 0;
-                                uuLog_ptr0 = (int)((byte_ptr * 8) + bit_ptr);
+                                runStart = (int)((byteIndex * 8) + bitIndex);
                             }
                             else {
-                                // bitmask2 remembers the mask of the latest clear bit before a run
+                                // lastClearMask remembers the mask of the latest clear bit before a run
                                 // starts. The rewind below depends on it.
-                                bitmask2 = bitmask;
+                                lastClearMask = bitmask;
                             }
                         }
                         else {
-                            if ((*(byte*)(((nint)in_ptr) + byte_ptr) & bitmask) == 0) {
-                                int new_k;
+                            if ((*(byte*)(((nint)in_ptr) + byteIndex) & bitmask) == 0) {
+                                int runLength;
                                 // The run length is the current bit position minus the run's first
                                 // bit. For example, a run starting at bit 10 that ends at a clear
                                 // bit 12 has length 2.
-                                new_k = (int)((uint)((byte_ptr << 3) - uuLog_ptr0 + bit_ptr));
+                                runLength = (int)((uint)((byteIndex << 3) - runStart + bitIndex));
                                 // A short run rewinds the position to one bit before its start.
                                 // The shift and increment at the bottom of the loop then move onto
-                                // the run's first bit, and the next new_k bits are cleared.
-                                if (new_k < limit) {
-                                    int new_log_ptr;
-                                    new_log_ptr = uuLog_ptr0 - 1;
-                                    byte_ptr = (uint)(new_log_ptr / 8);
-                                    bit_ptr = (uint)(new_log_ptr % 8);
-                                    bitmask = bitmask2;
-                                    k = new_k;
+                                // the run's first bit, and the next runLength bits are cleared.
+                                if (runLength < limit) {
+                                    int rewindBit;
+                                    rewindBit = runStart - 1;
+                                    byteIndex = (uint)(rewindBit / 8);
+                                    bitIndex = (uint)(rewindBit % 8);
+                                    bitmask = lastClearMask;
+                                    toClear = runLength;
                                 }
                                 else {
-                                    bitmask2 = bitmask;
+                                    lastClearMask = bitmask;
                                 }
                                 only_zeros = 1;
                             }
                         }
                     }
                     else {
-                        *(sbyte*)(((nint)in_ptr) + byte_ptr) = (sbyte)(~bitmask & *(byte*)(((nint)in_ptr) + byte_ptr));
+                        *(sbyte*)(((nint)in_ptr) + byteIndex) = (sbyte)(~bitmask & *(byte*)(((nint)in_ptr) + byteIndex));
                     }
                     bitmask = (byte)(bitmask >> 1);
-                    bit_ptr++;
-                    if (bit_ptr >= 8) {
+                    bitIndex++;
+                    if (bitIndex >= 8) {
                         break;
                     }
                 }
-                byte_ptr++;
-                if (byte_ptr >= sz) {
+                byteIndex++;
+                if (byteIndex >= sz) {
                     break;
                 }
             }
@@ -351,55 +351,55 @@ internal partial class Module {
     /// pixel in that byte.
     /// </summary>
     public static unsafe int _st_speckle_sample(void* hBarcode, byte* image, int image_width_bytes, int image_length, int row, int @byte, int bit) {
-        int nb = 0;
+        int count = 0;
         int bitmask;
-        int ptr;
+        int neighbourByte;
         // The left neighbour is skipped only at byte 0 with bit 128, the row's first pixel. A left
         // neighbour at bit 128 sits in the previous byte as bit 1.
         if (@byte != 0 | bit != 128) {
             if (bit == 128) {
-                ptr = @byte - 1;
+                neighbourByte = @byte - 1;
                 bitmask = 1;
             }
             else {
                 bitmask = bit << 1;
-                ptr = @byte;
+                neighbourByte = @byte;
             }
-            if ((*(byte*)((image_width_bytes * row + ptr) + ((nint)image)) & bitmask) != 0) {
-                nb = 1;
+            if ((*(byte*)((image_width_bytes * row + neighbourByte) + ((nint)image)) & bitmask) != 0) {
+                count = 1;
             }
         }
         // A right neighbour at bit 1 is taken from the next byte's bit 128; the row's last pixel
         // has none.
         if (@byte < image_width_bytes - 1 | bit > 1) {
             if (bit == 1) {
-                ptr = @byte + 1;
+                neighbourByte = @byte + 1;
                 bitmask = 128;
             }
             else {
                 bitmask = bit / 2;
-                ptr = @byte;
+                neighbourByte = @byte;
             }
-            if ((*(byte*)((image_width_bytes * row + ptr) + ((nint)image)) & bitmask) != 0) {
-                nb++;
+            if ((*(byte*)((image_width_bytes * row + neighbourByte) + ((nint)image)) & bitmask) != 0) {
+                count++;
             }
         }
         // The top and bottom rows have no neighbour on one side and only count three directions.
         if (row != 0 && (*(byte*)((((row - 1) * image_width_bytes) + ((nint)image)) + @byte) & bit) != 0) {
-            nb++;
+            count++;
         }
         if (row < (image_length - 1) && (*(byte*)((((row + 1) * image_width_bytes) + ((nint)image)) + @byte) & bit) != 0) {
-            nb++;
+            count++;
         }
-        return nb;
+        return count;
     }
     /// <summary>
     /// Turns one stored row into run lengths in out_ptr and returns how many runs it wrote. It
     /// returns 0 if the row is rejected or the temporary buffer cannot be allocated.
     /// </summary>
     public static unsafe int makeRowRuns(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int start, int end) {
-        byte* bmp32_ptr;
-        byte* tempLine;
+        byte* row;
+        byte* pixels;
         // Rows outside the selected y range are only rejected when the value at this offset is
         // zero. When it is non-zero, every row is run-encoded.
         if ((*(int*)(((nint)hBarcode) + 1426752)) == 0) {
@@ -407,41 +407,41 @@ internal partial class Module {
                 return 0;
             }
         }
-        bmp32_ptr = (byte*)(*(int*)(((nint)pBitmap) + 20) + ((*(int*)(((nint)pBitmap) + 12)) * line));
-        tempLine = (byte*)malloc((uint)(*(int*)(((nint)pBitmap) + 4)));
-        if (tempLine == null) {
+        row = (byte*)(*(int*)(((nint)pBitmap) + 20) + ((*(int*)(((nint)pBitmap) + 12)) * line));
+        pixels = (byte*)malloc((uint)(*(int*)(((nint)pBitmap) + 4)));
+        if (pixels == null) {
             return 0;
         }
-        RowToPixels(hBarcode, pBitmap, bmp32_ptr, tempLine, start, end);
-        int lenParray = PixelsToRuns(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 4)), out_ptr, 1);
-        // tempLine is freed before returning on every path after a successful malloc.
-        free(tempLine);
-        return lenParray;
+        RowToPixels(hBarcode, pBitmap, row, pixels, start, end);
+        int count = PixelsToRuns(hBarcode, pixels, (*(int*)(((nint)pBitmap) + 4)), out_ptr, 1);
+        // pixels are freed before returning on every path after a successful malloc.
+        free(pixels);
+        return count;
     }
     public static unsafe int makeColumnRuns(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int start, int end) {
         // The buffer is sized to the sum of both bitmap fields, so either dimension fits.
-        byte* tempLine = (byte*)malloc((uint)((*(int*)(((nint)pBitmap) + 4)) + (*(int*)(((nint)pBitmap) + 8))));
-        if (tempLine == null) {
+        byte* pixels = (byte*)malloc((uint)((*(int*)(((nint)pBitmap) + 4)) + (*(int*)(((nint)pBitmap) + 8))));
+        if (pixels == null) {
             return 0;
         }
-        ColumnToPixels(hBarcode, pBitmap, tempLine, line, start, end);
-        int lenParray = PixelsToRuns(hBarcode, tempLine, (*(int*)(((nint)pBitmap) + 8)), out_ptr, 0);
-        free(tempLine);
-        return lenParray;
+        ColumnToPixels(hBarcode, pBitmap, pixels, line, start, end);
+        int count = PixelsToRuns(hBarcode, pixels, (*(int*)(((nint)pBitmap) + 8)), out_ptr, 0);
+        free(pixels);
+        return count;
     }
     /// <summary>
     /// Mode 5 encodes rows and mode 10 encodes columns. Any other mode yields 0 runs and skips the
     /// reversal and the cache.
     /// </summary>
     public static unsafe int makeRunsForLine(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int bUseCache, int start, int end) {
-        int lenParray;
+        int count;
         switch (*(ushort*)(((nint)hBarcode) + 276)) {
             case 5: {
-                lenParray = makeRowRuns(hBarcode, pBitmap, line, out_ptr, start, end);
+                count = makeRowRuns(hBarcode, pBitmap, line, out_ptr, start, end);
                 break;
             }
             case 10: {
-                lenParray = makeColumnRuns(hBarcode, pBitmap, line, out_ptr, start, end);
+                count = makeColumnRuns(hBarcode, pBitmap, line, out_ptr, start, end);
                 break;
             }
             default: {
@@ -450,12 +450,12 @@ internal partial class Module {
         }
         // Reversal happens before caching, so cached runs are already in their final order.
         if ((*(ushort*)(((nint)hBarcode) + 842)) != 0) {
-            _st_reverse_runs(out_ptr, lenParray);
+            _st_reverse_runs(out_ptr, count);
         }
         if (bUseCache != 0 && (*(byte*)(((nint)hBarcode) + 3057140)) != 0) {
-            runCacheAdd(hBarcode, out_ptr, lenParray, line);
+            runCacheAdd(hBarcode, out_ptr, count, line);
         }
-        return lenParray;
+        return count;
     }
     public static unsafe int _st_make_runs(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int bUseCache) {
         return _st_make_runs_ex(hBarcode, pBitmap, line, out_ptr, bUseCache, -1, -1);
@@ -465,205 +465,205 @@ internal partial class Module {
     /// per step toward the first row.
     /// </summary>
     public static unsafe int makeSkewedColumnRuns(void* hBarcode, tagBITMAP* pBitmap, int line, ushort* out_ptr, int start, int end) {
-        ushort cmt;
-        int curr_word;
-        int curr_start;
-        byte curr_pixel;
-        int wi;
-        int imgWidthbytes;
-        int imgWidth;
-        byte* endPtr;
-        byte* imgStart;
-        byte* scanLine;
-        byte bInvert;
-        byte tInvert;
-        byte enlargeFlag;
-        byte lineMask;
-        int ptr_running;
-        byte* ptr_word;
-        int count;
-        uint cBtmByte;
+        ushort colMask;
+        int runCount;
+        int runLength;
+        byte stepBit;
+        int step;
+        int rowBytes;
+        int height;
+        byte* pixelsEnd;
+        byte* pixels;
+        byte* pixel;
+        byte maskOff;
+        byte skewMask;
+        byte inSpace;
+        byte stepMask;
+        int runStart;
+        byte* rowPtr;
+        int direction;
+        uint colByte;
         int skew;
-        byte cutoff;
-        count = 1;
-        bInvert = 0;
+        byte black;
+        direction = 1;
+        maskOff = 0;
         skew = *(int*)(((nint)hBarcode) + 1426752);
         // The skew table is indexed by the magnitude of the skew. The sign only picks the
         // direction in which the bit column moves: a positive skew moves it toward column 0, as
         // _st_rowMap and _st_normaliseRect take it.
-        tInvert = *(byte*)(((nint)hBarcode) + System.Math.Abs(skew) + 1426774);
+        skewMask = *(byte*)(((nint)hBarcode) + System.Math.Abs(skew) + 1426774);
         if (skew > 0) {
-            count = -1;
+            direction = -1;
         }
-        cmt = (ushort)((128 >> (line % 8)));
-        cBtmByte = (uint)(line / 8);
-        enlargeFlag = (byte)1;
-        lineMask = tInvert;
-        ptr_running = 0;
-        curr_pixel = 128;
-        imgStart = (byte*)(*(int*)(((nint)pBitmap) + 20));
-        imgWidthbytes = *(int*)(((nint)pBitmap) + 12);
-        imgWidth = *(int*)(((nint)pBitmap) + 8);
-        endPtr = imgStart + imgWidth * imgWidthbytes;
-        ptr_word = endPtr + imgWidthbytes;
-        curr_word = 0;
-        for (wi = 0; wi < imgWidth; ++wi) {
-            imgWidthbytes = *(int*)(((nint)pBitmap) + 12);
-            ptr_word = (ptr_word - imgWidthbytes);
-            cutoff = 0;
-            if (cBtmByte < (uint)imgWidthbytes) {
+        colMask = (ushort)((128 >> (line % 8)));
+        colByte = (uint)(line / 8);
+        inSpace = 1;
+        stepMask = skewMask;
+        runStart = 0;
+        stepBit = 128;
+        pixels = (byte*)(*(int*)(((nint)pBitmap) + 20));
+        rowBytes = *(int*)(((nint)pBitmap) + 12);
+        height = *(int*)(((nint)pBitmap) + 8);
+        pixelsEnd = pixels + height * rowBytes;
+        rowPtr = pixelsEnd + rowBytes;
+        runCount = 0;
+        for (step = 0; step < height; ++step) {
+            rowBytes = *(int*)(((nint)pBitmap) + 12);
+            rowPtr = (rowPtr - rowBytes);
+            black = 0;
+            if (colByte < (uint)rowBytes) {
                 // The address is checked against the image bounds. If it falls outside, the pixel
                 // is treated as clear.
-                scanLine = (ptr_word - imgWidthbytes) + cBtmByte;
-                if (scanLine >= imgStart && scanLine < endPtr) {
-                    cutoff = (byte)((*(scanLine)) & cmt);
+                pixel = (rowPtr - rowBytes) + colByte;
+                if (pixel >= pixels && pixel < pixelsEnd) {
+                    black = (byte)((*(pixel)) & colMask);
                 }
             }
             // Runs alternate between clear and set, starting with clear. The first entry is
             // therefore the length of the leading clear run and may be 0.
-            if (enlargeFlag != 0) {
-                if (cutoff != 0) {
-                    curr_start = wi - ptr_running;
-                    ptr_running = wi;
-                    *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)curr_start;
-                    curr_word++;
-                    enlargeFlag = 0;
+            if (inSpace != 0) {
+                if (black != 0) {
+                    runLength = step - runStart;
+                    runStart = step;
+                    *(short*)((runCount * 2) + ((nint)out_ptr)) = (short)runLength;
+                    runCount++;
+                    inSpace = 0;
                 }
             }
             else {
-                if (cutoff == 0) {
-                    curr_start = wi - ptr_running;
-                    ptr_running = wi;
-                    *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)curr_start;
-                    curr_word++;
-                    enlargeFlag = 1;
+                if (black == 0) {
+                    runLength = step - runStart;
+                    runStart = step;
+                    *(short*)((runCount * 2) + ((nint)out_ptr)) = (short)runLength;
+                    runCount++;
+                    inSpace = 1;
                 }
             }
             // Wherever the mask bit for this step is set, the sampled column moves by one bit.
             // Each byte boundary is crossed, but the column never goes past the first or last byte
             // of the row.
-            if ((curr_pixel & lineMask) != 0) {
-                if (count > 0) {
-                    cmt = (ushort)((uint)cmt >> 1);
-                    if (cmt == 0 && (int)cBtmByte < (*(int*)(((nint)pBitmap) + 12) - 1)) {
-                        cBtmByte++;
-                        cmt = 128;
+            if ((stepBit & stepMask) != 0) {
+                if (direction > 0) {
+                    colMask = (ushort)((uint)colMask >> 1);
+                    if (colMask == 0 && (int)colByte < (*(int*)(((nint)pBitmap) + 12) - 1)) {
+                        colByte++;
+                        colMask = 128;
                     }
                 }
                 else {
-                    cmt = (ushort)((uint)cmt << 1);
-                    if ((ushort)(cmt & 256) != 0 && cBtmByte > 0) {
-                        cBtmByte--;
-                        cmt = 1;
+                    colMask = (ushort)((uint)colMask << 1);
+                    if ((colMask & 256) != 0 && colByte > 0) {
+                        colByte--;
+                        colMask = 1;
                     }
                 }
             }
-            curr_pixel = (byte)((uint)curr_pixel >> 1);
-            if (curr_pixel == 0) {
-                curr_pixel = 128;
+            stepBit = (byte)((uint)stepBit >> 1);
+            if (stepBit == 0) {
+                stepBit = 128;
                 // If this flag is set, the mask alternates every 8 steps between the table value
                 // and 0. During the zero phase the column does not move.
                 if ((*(int*)(((nint)hBarcode) + 1426756)) != 0) {
-                    bInvert = (byte)(bInvert == 0 ? 1 : 0);
-                    lineMask = (byte)((bInvert == 0) ? tInvert : 0);
+                    maskOff = (byte)(maskOff == 0 ? 1 : 0);
+                    stepMask = (byte)((maskOff == 0) ? skewMask : 0);
                 }
             }
         }
-        *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)((ushort)(*(int*)(((nint)pBitmap) + 8)) - ((ushort)ptr_running));
-        return (curr_word + 1);
+        *(short*)((runCount * 2) + ((nint)out_ptr)) = (short)((ushort)(*(int*)(((nint)pBitmap) + 8)) - ((ushort)runStart));
+        return (runCount + 1);
     }
     /// <summary>
     /// Encodes a row by 2-of-3 majority over the row and the rows three strides above and below.
     /// This suppresses single-row noise.
     /// </summary>
     public static unsafe int makeMajorityRowRuns(void* hBarcode, tagBITMAP* pBitmap, byte* in_ptr, ushort* out_ptr, int start, int end) {
-        uint curr;
-        byte* startLine;
-        byte* lastLine;
-        uint lastLineLen;
-        int nextLineLen;
-        byte* rightLine_ptr;
-        int move0;
-        byte tempBit;
-        uint cutoff;
-        uint curr_word;
-        int last_start;
+        uint x;
+        byte* prevRow;
+        byte* nextRow;
+        uint width;
+        int offset;
+        byte* pixels;
+        int runStart;
+        byte bit;
+        uint votes;
+        uint runCount;
+        int bitIndex;
         uint i;
-        int rv;
-        uint yCount;
-        byte enlargeFlag;
-        enlargeFlag = 1;
-        curr_word = 0;
-        move0 = 0;
-        lastLineLen = (uint)(*(int*)(((nint)pBitmap) + 4));
-        yCount = (uint)(*(int*)(((nint)pBitmap) + 12));
-        nextLineLen = (int)yCount * 3;
-        startLine = (in_ptr - nextLineLen);
-        lastLine = (in_ptr + nextLineLen);
-        curr = 0;
-        rightLine_ptr = (byte*)(*(int*)(((nint)pBitmap) + 20));
+        int runLength;
+        uint rowBytes;
+        byte inSpace;
+        inSpace = 1;
+        runCount = 0;
+        runStart = 0;
+        width = (uint)(*(int*)(((nint)pBitmap) + 4));
+        rowBytes = (uint)(*(int*)(((nint)pBitmap) + 12));
+        offset = (int)rowBytes * 3;
+        prevRow = (in_ptr - offset);
+        nextRow = (in_ptr + offset);
+        x = 0;
+        pixels = (byte*)(*(int*)(((nint)pBitmap) + 20));
         // Returns 0 when either neighbour row would fall outside the bitmap. Rows near the edges
         // therefore give no runs.
-        if (startLine < rightLine_ptr) {
+        if (prevRow < pixels) {
             return 0;
         }
-        if (lastLine >= rightLine_ptr + (*(int*)(((nint)pBitmap) + 8)) * (int)yCount) {
+        if (nextRow >= pixels + (*(int*)(((nint)pBitmap) + 8)) * (int)rowBytes) {
             return 0;
         }
         i = 0;
-        if (0u < yCount) {
+        if (0u < rowBytes) {
             while (true) {
-                tempBit = 128;
-                last_start = 0;
-                while (curr < lastLineLen) {
-                    // Each term is either 0 or tempBit, so a sum above tempBit means at least two
-                    // rows are set. For example, with tempBit 32 two set rows give 64, which is
+                bit = 128;
+                bitIndex = 0;
+                while (x < width) {
+                    // Each term is either 0 or bit, so a sum above bit means at least two
+                    // rows are set. For example, with bit 32 two set rows give 64, which is
                     // greater than 32.
-                    cutoff = (uint)(((*(lastLine)) & tempBit) + ((*(in_ptr)) & tempBit) + ((*(startLine)) & tempBit));
-                    if (enlargeFlag != 0) {
-                        if (cutoff > tempBit) {
-                            rv = (int)curr - move0;
-                            move0 = (int)curr;
-                            *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)rv;
-                            curr_word++;
-                            // Output stops at lastLineLen entries. This return skips the closing
+                    votes = (uint)(((*(nextRow)) & bit) + ((*(in_ptr)) & bit) + ((*(prevRow)) & bit));
+                    if (inSpace != 0) {
+                        if (votes > bit) {
+                            runLength = (int)x - runStart;
+                            runStart = (int)x;
+                            *(short*)((runCount * 2) + ((nint)out_ptr)) = (short)runLength;
+                            runCount++;
+                            // Output stops at width entries. This return skips the closing
                             // entry, so out_ptr needs at least that many slots.
-                            if (curr_word >= lastLineLen) {
-                                return (int)lastLineLen;
+                            if (runCount >= width) {
+                                return (int)width;
                             }
-                            enlargeFlag = 0;
+                            inSpace = 0;
                         }
                     }
                     else {
-                        if (cutoff <= tempBit) {
-                            rv = (int)curr - move0;
-                            move0 = (int)curr;
-                            *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)rv;
-                            curr_word++;
-                            enlargeFlag = 1;
-                            if (curr_word >= lastLineLen) {
-                                return (int)lastLineLen;
+                        if (votes <= bit) {
+                            runLength = (int)x - runStart;
+                            runStart = (int)x;
+                            *(short*)((runCount * 2) + ((nint)out_ptr)) = (short)runLength;
+                            runCount++;
+                            inSpace = 1;
+                            if (runCount >= width) {
+                                return (int)width;
                             }
                         }
                     }
-                    tempBit = (byte)((uint)tempBit >> 1);
-                    last_start++;
-                    curr++;
-                    if (last_start >= 8) {
+                    bit = (byte)((uint)bit >> 1);
+                    bitIndex++;
+                    x++;
+                    if (bitIndex >= 8) {
                         break;
                     }
                 }
                 i++;
                 in_ptr = (in_ptr + 1);
-                startLine = (startLine + 1);
-                lastLine = (lastLine + 1);
-                if (i >= yCount) {
+                prevRow = (prevRow + 1);
+                nextRow = (nextRow + 1);
+                if (i >= rowBytes) {
                     break;
                 }
             }
         }
-        *(short*)((curr_word * 2) + ((nint)out_ptr)) = (short)(((ushort)lastLineLen) - ((ushort)move0));
-        return (int)curr_word + 1;
+        *(short*)((runCount * 2) + ((nint)out_ptr)) = (short)(((ushort)width) - ((ushort)runStart));
+        return (int)runCount + 1;
     }
     /// <summary>
     /// Frees every cached node and its run array, then empties the list head. Any pointers returned
@@ -705,11 +705,11 @@ internal partial class Module {
     /// result is truncated when converted to uint.
     /// </summary>
     public static unsafe uint _st_rowMap(void* hBarcode, uint col, uint row) {
-        ushort revbits;
-        revbits = (*(ushort*)(((nint)hBarcode) + 842));
+        ushort mirrorWidth;
+        mirrorWidth = (*(ushort*)(((nint)hBarcode) + 842));
         // When this field is non-zero, columns are mirrored by subtracting them from its value.
-        if (revbits != 0) {
-            col = ((uint)revbits - col);
+        if (mirrorWidth != 0) {
+            col = ((uint)mirrorWidth - col);
         }
         return (uint)(row - (((*(int*)(((nint)hBarcode) + 1426752)) * ((double)((uint)col))) / (((*(int*)(((nint)hBarcode) + 1426756)) + 1) * 8.0)));
     }
@@ -737,13 +737,13 @@ internal partial class Module {
                         checkSum = ((((*(sbyte*)(((nint)barcode) + index)) - 48) * 3) + checkSum);
                     }
                 }
-                int cSumType;
-                cSumType = -1;
+                int result;
+                result = -1;
                 if (checkSum % 10 == 0) {
                     // ~(-1) is 0, so success is signalled by 0 rather than 1.
-                    cSumType = ~cSumType;
+                    result = ~result;
                 }
-                return cSumType;
+                return result;
             }
         }
         return -1;
@@ -754,23 +754,23 @@ internal partial class Module {
     /// </summary>
     public static unsafe int findUpcPattern(void* hBarcode, int* upc_table, ushort* runs) {
         int index;
-        int dIndex;
-        int* iter;
-        dIndex = 0;
+        int entry;
+        int* width;
+        entry = 0;
         while (true) {
             index = 0;
-            iter = upc_table;
-            while ((*(iter)) == (ushort)(*(ushort*)(((nint)runs) + (index * 2)))) {
+            width = upc_table;
+            while ((*(width)) == (*(ushort*)(((nint)runs) + (index * 2)))) {
                 index++;
-                iter = (iter + 1);
+                width = (width + 1);
                 if (index >= 4) {
                     break;
                 }
             }
             if (index == 4) {
-                return dIndex;
+                return entry;
             }
-            if (++(dIndex) >= 20) {
+            if (++(entry) >= 20) {
                 break;
             }
             upc_table = (upc_table + 4);
@@ -778,9 +778,9 @@ internal partial class Module {
         return -1;
     }
     /// <summary>
-    /// Odd rows try decodeUpcDigitScaled first and even rows try decodeUpcDigitRounded first, then each falls back to the other.
-    /// Results 0 to 9 are reported through even_ch, and results of 10 and above through odd_ch as
-    /// retval % 10.
+    /// Odd rows try decodeUpcDigitScaled first and even rows try decodeUpcDigitRounded first, then
+    /// each falls back to the other. Results 0 to 9 are reported through even_ch, and results of 10
+    /// and above through odd_ch as retval % 10.
     /// </summary>
     public static unsafe int decodeUpcDigit(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int* even_ch, int* odd_ch) {
         int retval;
@@ -816,29 +816,29 @@ internal partial class Module {
     /// starting at index. It returns -1 if none match.
     /// </summary>
     public static unsafe int matchUpcPattern(void* hBarcode, ushort* runs, uint iRow, uint index, float iModuleSize, uint length, int* upc_table, int table_size) {
-        ushort elem_count;
-        ushort subelem_count;
+        ushort entry;
+        ushort element;
         int idx;
-        float tval;
-        elem_count = 0;
+        float expected;
+        entry = 0;
         if (0 < table_size) {
             idx = 0;
             while (true) {
-                subelem_count = 0;
+                element = 0;
                 while (true) {
-                    tval = ((*(upc_table + (idx * 4 + subelem_count))) * iModuleSize);
+                    expected = ((*(upc_table + (idx * 4 + element))) * iModuleSize);
                     // A zero width acts as a wildcard. Otherwise a run must lie within 0.4 modules
                     // plus 0.5 of the scaled width. For example, with module 3 and width 2 the
                     // expected value is 6, so runs from 4.3 to 7.7 are accepted.
-                    if (tval != 0.0f && (subelem_count + index >= length || !((float)(System.Math.Abs((double)(tval - (ushort)(*(ushort*)(((nint)runs) + ((subelem_count + index) * 2)))))) <= (float)(iModuleSize * 0.4) + 0.5f))) {
+                    if (expected != 0.0f && (element + index >= length || !(System.Math.Abs(expected - *(ushort*)(((nint)runs) + ((element + index) * 2))) <= (float)(iModuleSize * 0.4) + 0.5f))) {
                         break;
                     }
-                    if (++subelem_count >= 4) {
-                        return elem_count;
+                    if (++element >= 4) {
+                        return entry;
                     }
                 }
-                elem_count++;
-                idx = elem_count;
+                entry++;
+                idx = entry;
                 if (idx >= table_size) {
                     break;
                 }

@@ -139,13 +139,10 @@ namespace RalraLor
                 p1y = 0u;
                 p1x = 0u;
             }
-            Rectangle result = default(Rectangle);
             // The origin is the smaller of each pair, so the size stays positive when the second
             // point lies above or left of the first. For example, (100, 50) and (40, 70) give x 40,
             // y 50, width 60, height 20.
-            result = new Rectangle(System.Math.Min((int)p1x, (int)p2x), System.Math.Min((int)p1y, (int)p2y), System.Math.Abs((int)(p2x - p1x)), System.Math.Abs((int)(p2y - p1y)));
-
-            return result;
+            return new Rectangle(System.Math.Min((int)p1x, (int)p2x), System.Math.Min((int)p1y, (int)p2y), System.Math.Abs((int)(p2x - p1x)), System.Math.Abs((int)(p2y - p1y)));
         }
 
         public int SetScanRect(Rectangle rect)
@@ -167,9 +164,7 @@ namespace RalraLor
         /// </summary>
         public unsafe int GetBarStringPage(int n)
         {
-            int result;
-            result = *(int*)((byte*)this.m_Results + n * 32 - 16);
-            return result;
+            return *(int*)((byte*)this.m_Results + n * 32 - 16);
         }
 
         public unsafe int ProcessXML(string strInputFilePath, string strOutputFilePath)
@@ -290,11 +285,11 @@ namespace RalraLor
             // RGBTRIPLE entries.
             if (*(int*)lpbi == 40)
             {
-                result = (ushort)((int)this.stDIBNumColors(lpbi) * 4);
+                result = (ushort)(this.stDIBNumColors(lpbi) * 4);
             }
             else
             {
-                result = (ushort)((int)this.stDIBNumColors(lpbi) * 3);
+                result = (ushort)(this.stDIBNumColors(lpbi) * 3);
             }
             return result;
         }
