@@ -110,28 +110,19 @@ internal partial class Module
 		{
 			return 1;
 		}
-		int result;
 		if (h > l)
 		{
 			if (x >= l && x <= h)
 			{
-				result = 1;
+				return 1;
 			}
-			else
-			{
-				result = 0;
-			}
-			return result;
+			return 0;
 		}
 		if (x > h && x < l)
 		{
-			result = 0;
+			return 0;
 		}
-		else
-		{
-			result = 1;
-		}
-		return result;
+		return 1;
 	}
 
 	/// <summary>
@@ -139,23 +130,18 @@ internal partial class Module
 	/// </summary>
 	public static unsafe int _st_pdf417_cluster(int K, int* s)
 	{
-		int result;
 		if (K == 0)
 		{
-			result = Pdf417Cluster0(s);
+			return Pdf417Cluster0(s);
 		}
-		else if (K == 3)
+		if (K == 3)
 		{
-			result = Pdf417Cluster3(s);
+			return Pdf417Cluster3(s);
 		}
-		else if (K == 6)
+		if (K == 6)
 		{
-			result = Pdf417Cluster6(s);
+			return Pdf417Cluster6(s);
 		}
-		else
-		{
-			result = -1;
-		}
-		return result;
+		return -1;
 	}
 }
