@@ -1,5 +1,4 @@
 using System;
-using System.Drawing.Imaging;
 using System.Text.RegularExpressions;
 
 internal partial class Module
@@ -133,21 +132,21 @@ internal partial class Module
             return 0;
         for (uint position = start_index; position < end; ++position)
         {
-            int run = (int) runs[position];
+            int run = runs[position];
             totalWidth += run;
         }
         // Drops the gap run of every counted character so the total covers only the nine-element
         // bodies, matching how nextWidth is summed.
         for (uint position = start_index + 9; position < end; position += 10)
         {
-            int run = (int) runs[position];
+            int run = runs[position];
             totalWidth -= run;
         }
         if (end + 9 > length)
             return 0;
         for (uint position = end; position < end + 9; ++position)
         {
-            int run = (int) runs[position];
+            int run = runs[position];
             nextWidth += run;
         }
         // Example: bodies of 360 over three characters give an average of 120, so the next
@@ -160,19 +159,19 @@ internal partial class Module
     }
 
     /// <summary>
-    /// One selection step: afterwards ptr[start] holds the largest of ptr[start..8]; the other
+    /// One selection step: afterwards runs[start] holds the largest of runs[start..8]; the other
     /// entries are only partly reordered.
     /// </summary>
-    public static unsafe void MoveLargestToStart(ushort* ptr, int start)
+    public static unsafe void MoveLargestToStart(ushort* runs, int start)
     {
         for (int index = start + 1; index < 9; ++index)
         {
-            ushort candidate = ptr[index];
-            if ((int) candidate > (int) ptr[start])
+            ushort candidate = runs[index];
+            if (candidate > runs[start])
             {
-                var previous = (short) ptr[start];
-                ptr[start] = candidate;
-                ptr[index] = (ushort) previous;
+                ushort previous = runs[start];
+                runs[start] = candidate;
+                runs[index] = previous;
             }
         }
     }
@@ -387,36 +386,36 @@ internal partial class Module
     /// Widens the target's recorded extent with a span x1..x2 on row y, keeping the point where
     /// each extreme was first reached. The top and bottom points use the span's midpoint.
     /// </summary>
-    public static unsafe void UpdateTargetExtent(void* hBarcode, datamatrixTarget* t, int x1, int x2, int y)
+    public static unsafe void UpdateTargetExtent(void* hBarcode, datamatrixTarget* target, int x1, int x2, int y)
     {
-        if (x1 < *(int*) ((IntPtr) t + 76))
+        if (x1 < *(int*) ((IntPtr) target + 76))
         {
-            *(int*) ((IntPtr) t + 76) = x1;
-            *(int*) ((IntPtr) t + 80) = y;
+            *(int*) ((IntPtr) target + 76) = x1;
+            *(int*) ((IntPtr) target + 80) = y;
         }
-        if (x2 > *(int*) ((IntPtr) t + 60))
+        if (x2 > *(int*) ((IntPtr) target + 60))
         {
-            *(int*) ((IntPtr) t + 60) = x2;
-            *(int*) ((IntPtr) t + 64) = y;
+            *(int*) ((IntPtr) target + 60) = x2;
+            *(int*) ((IntPtr) target + 64) = y;
         }
-        if (y < *(int*) ((IntPtr) t + 56))
+        if (y < *(int*) ((IntPtr) target + 56))
         {
-            *(int*) ((IntPtr) t + 52) = (x1 + x2)/2;
-            *(int*) ((IntPtr) t + 56) = y;
+            *(int*) ((IntPtr) target + 52) = (x1 + x2)/2;
+            *(int*) ((IntPtr) target + 56) = y;
         }
         // Strict comparison keeps the first row reached when several share the same y.
-        if (y <= *(int*) ((IntPtr) t + 72))
+        if (y <= *(int*) ((IntPtr) target + 72))
             return;
-        *(int*) ((IntPtr) t + 68) = (x1 + x2)/2;
-        *(int*) ((IntPtr) t + 72) = y;
+        *(int*) ((IntPtr) target + 68) = (x1 + x2)/2;
+        *(int*) ((IntPtr) target + 72) = y;
     }
 
     /// <summary>
     /// Returns width times height from the two coordinate pairs, or 0 for a null target.
     /// </summary>
-    public static unsafe int GetTargetArea(void* hBarcode, targetArea* t)
+    public static unsafe int GetTargetArea(void* hBarcode, targetArea* target)
     {
-        return t == null ? 0 : Math.Abs(*(int*) ((IntPtr) t + 16) - *(int*) ((IntPtr) t + 20))*Math.Abs(*(int*) t - *(int*) ((IntPtr) t + 4));
+        return target == null ? 0 : Math.Abs(*(int*) ((IntPtr) target + 16) - *(int*) ((IntPtr) target + 20))*Math.Abs(*(int*) target - *(int*) ((IntPtr) target + 4));
     }
 
     /// <summary>
@@ -482,7 +481,7 @@ internal partial class Module
         if (*(byte*) ((IntPtr) hBarcode + 1426772) != 0)
             free((void*) (*(int*) ((IntPtr) pBitmap + 20)));
         *(int*) ((IntPtr) pBitmap + 20) = (int) _st_rotate_image(hBarcode, rotated, (int) rotatedWidth, (int) rotatedHeight, 0);
-        *(sbyte*) ((IntPtr) hBarcode + 1426772) = (sbyte) 1;
+        *(sbyte*) ((IntPtr) hBarcode + 1426772) = 1;
         free((void*) rotated);
     }
 
@@ -502,10 +501,10 @@ internal partial class Module
         *(int*) ((IntPtr) hBarcode + 8) = 0;
         *(int*) ((IntPtr) hBarcode + 1426908) = -1;
         *(int*) ((IntPtr) hBarcode + 1426904) = -1;
-        *(sbyte*) ((IntPtr) hBarcode + 3057148) = (sbyte) 0;
+        *(sbyte*) ((IntPtr) hBarcode + 3057148) = 0;
         *(int*) ((IntPtr) hBarcode + 3058868) = clock();
-        *(short*) ((IntPtr) hBarcode + 3058872) = (short) 0;
-        *(short*) ((IntPtr) hBarcode + 3058874) = (short) 0;
+        *(short*) ((IntPtr) hBarcode + 3058872) = 0;
+        *(short*) ((IntPtr) hBarcode + 3058874) = 0;
     }
 
     /// <summary>
@@ -700,23 +699,23 @@ internal partial class Module
         uint left = (uint) (*(int*) rect);
         uint skewLeft = left;
         ushort mirrorWidth = *(ushort*) ((IntPtr) hBarcode + 842);
-        if (mirrorWidth != (ushort) 0)
+        if (mirrorWidth != 0)
             skewLeft = (uint) mirrorWidth - left;
         *(int*) ((IntPtr) rect + 4) = (int) ((uint) (*(int*) ((IntPtr) rect + 4)) - (*(int*) ((IntPtr) hBarcode + 1426752))*(double) skewLeft/((*(int*) ((IntPtr) hBarcode + 1426756) + 1)*8.0));
         uint right = (uint) (*(int*) ((IntPtr) rect + 8));
         uint skewRight = right;
         ushort mirrorWidthRight = *(ushort*) ((IntPtr) hBarcode + 842);
-        if (mirrorWidthRight != (ushort) 0)
+        if (mirrorWidthRight != 0)
             skewRight = (uint) mirrorWidthRight - right;
         *(int*) ((IntPtr) rect + 12) = (int) ((uint) (*(int*) ((IntPtr) rect + 12)) - (*(int*) ((IntPtr) hBarcode + 1426752))*(double) skewRight/((*(int*) ((IntPtr) hBarcode + 1426756) + 1)*8.0));
         // Left and right swap when mirrored so left stays the smaller edge.
-        if (*(ushort*) ((IntPtr) hBarcode + 842) != (ushort) 0)
+        if (*(ushort*) ((IntPtr) hBarcode + 842) != 0)
         {
             int originalLeft = (int) left;
             *(int*) rect = *(ushort*) ((IntPtr) hBarcode + 842) - (int) right;
             *(int*) ((IntPtr) rect + 8) = *(ushort*) ((IntPtr) hBarcode + 842) - originalLeft;
         }
-        if (*(ushort*) ((IntPtr) hBarcode + 276) != (ushort) 10)
+        if (*(ushort*) ((IntPtr) hBarcode + 276) != 10)
             return;
         int oldLeft = *(int*) rect;
         *(int*) rect = *(int*) ((IntPtr) hBarcode + 1426764) - *(int*) ((IntPtr) rect + 12);
@@ -735,7 +734,7 @@ internal partial class Module
     {
         uint onesCount = 0U;
         uint zerosCount = 0U;
-        if ((uint) *(ushort*) ((IntPtr) pBitmap + 18) > 1U)
+        if (*(ushort*) ((IntPtr) pBitmap + 18) > 1)
             return bOneIsBlack;
         byte* data = (byte*)*(int*)((IntPtr)pBitmap + 20);
         uint size = (uint)(*(int*) ((IntPtr) pBitmap + 12) * *(int*) ((IntPtr) pBitmap + 8));
@@ -762,7 +761,7 @@ internal partial class Module
             return 0;
         if (onesCount*100U/size > 70U)
             return 1;
-        return (ushort) ((uint) bOneIsBlack & 1U);
+        return (ushort) (bOneIsBlack & 1);
     }
 
 	/// <summary>
@@ -771,7 +770,7 @@ internal partial class Module
 	/// </summary>
 	public static unsafe void _STFixPhotoMetric(void* hBarcode, tagBITMAP* pBitmap)
 	{
-		if ((uint)(*(ushort*)((IntPtr)pBitmap + 18)) > 1)
+		if (*(ushort*)((IntPtr)pBitmap + 18) > 1)
 		{
 			return;
 		}
@@ -803,8 +802,8 @@ internal partial class Module
             do
             {
                 if (*(int*) column != 0)
-                    free((void*) (*(int*) ((IntPtr)(void*) column + 12)));
-                column = (tagpdf417Column*) ((IntPtr)(void*) column + 16);
+                    free((void*) (*(int*) ((IntPtr) column + 12)));
+                column = (tagpdf417Column*) ((IntPtr) column + 16);
                 --remaining;
             } while (remaining != 0U);
         }
@@ -909,10 +908,10 @@ internal partial class Module
         *(int*) ((IntPtr) a + 4) = *(int*) ((IntPtr) a + 4)%929;
     }
 
-    public static unsafe void FractionSet(tagFraction* a, int t, int b)
+    public static unsafe void FractionSet(tagFraction* a, int numerator, int denominator)
     {
-        *(int*) a = (int) t;
-        *(int*) ((IntPtr) a + 4) = b;
+        *(int*) a = numerator;
+        *(int*) ((IntPtr) a + 4) = denominator;
     }
 
     public static unsafe void FractionReduce(tagFraction* a)
@@ -958,8 +957,8 @@ internal partial class Module
     /// </summary>
     public static int RowFromIndicator(int value, int K)
     {
-        int rc = (value/30)*3;
-        int rr = K/3;
-        return rc + rr;
+        int groupRow = (value/30)*3;
+        int rowInGroup = K/3;
+        return groupRow + rowInGroup;
     }
 }
