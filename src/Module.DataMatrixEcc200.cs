@@ -9,60 +9,60 @@ partial class Module
 	/// </summary>
 	public static unsafe int GetWideMask9FromWidths(int* width, int alt)
 	{
-		int num = 0;
-		int num2 = -1;
-		int num3 = 0;
+		int mask = 0;
+		int widest = -1;
+		int widestIndex = 0;
 		for (int i = 0; i < 9; i++)
 		{
-			int num4 = *(int*)(i * 4 + (byte*)width);
-			if (num4 > num2)
+			int current = width[i];
+			if (current > widest)
 			{
-				num2 = num4;
-				num3 = i;
+				widest = current;
+				widestIndex = i;
 			}
 		}
 
-		int num5 = -1;
-		int num6 = 0;
+		int second = -1;
+		int secondIndex = 0;
 		for (int i = 0; i < 9; i++)
 		{
-			if (i != num3)
+			if (i != widestIndex)
 			{
-				int num4 = *(int*)(i * 4 + (byte*)width);
-				if (num4 > num5)
+				int current = width[i];
+				if (current > second)
 				{
-					num5 = num4;
-					num6 = i;
+					second = current;
+					secondIndex = i;
 				}
 			}
 		}
 
-		int num7 = -1;
-		int num8 = 0;
+		int third = -1;
+		int thirdIndex = 0;
 		for (int i = 0; i < 9; i++)
 		{
-			if (i != num3 && i != num6)
+			if (i != widestIndex && i != secondIndex)
 			{
-				int num4 = *(int*)(i * 4 + (byte*)width);
-				if (num4 > num7)
+				int current = width[i];
+				if (current > third)
 				{
-					num7 = num4;
-					num8 = i;
+					third = current;
+					thirdIndex = i;
 				}
 			}
 		}
 
-		int num9 = -1;
-		int num10 = 0;
+		int fourth = -1;
+		int fourthIndex = 0;
 		for (int i = 0; i < 9; i++)
 		{
-			if (i != num3 && i != num6 && i != num8)
+			if (i != widestIndex && i != secondIndex && i != thirdIndex)
 			{
-				int num4 = *(int*)(i * 4 + (byte*)width);
-				if (num4 > num9)
+				int current = width[i];
+				if (current > fourth)
 				{
-					num9 = num4;
-					num10 = i;
+					fourth = current;
+					fourthIndex = i;
 				}
 			}
 		}
@@ -73,10 +73,10 @@ partial class Module
 		{
 			for (int i = 0; i < 9; i++)
 			{
-				num *= 2;
-				if (i == num3 || i == num6 || i == num10)
+				mask *= 2;
+				if (i == widestIndex || i == secondIndex || i == fourthIndex)
 				{
-					num |= 1;
+					mask |= 1;
 				}
 			}
 		}
@@ -84,15 +84,15 @@ partial class Module
 		{
 			for (int i = 0; i < 9; i++)
 			{
-				num *= 2;
-				if (i == num3 || i == num6 || i == num8)
+				mask *= 2;
+				if (i == widestIndex || i == secondIndex || i == thirdIndex)
 				{
-					num |= 1;
+					mask |= 1;
 				}
 			}
 		}
 
-		return num;
+		return mask;
 	}
 
 	/// <summary>
@@ -219,59 +219,59 @@ partial class Module
 	/// </summary>
 	public static unsafe int CheckDatamatrixCorners(void* hBarcode, tagDataMatrixBarcode* dmbar)
 	{
-		int num = *(int*)((byte*)dmbar + 12) - *(int*)((byte*)dmbar + 20);
-		int num2 = *(int*)((byte*)dmbar + 8) - *(int*)((byte*)dmbar + 16);
-		int num3 = num2 * num2 + num * num;
-		if (num3 < 400)
+		int dy12 = *(int*)((byte*)dmbar + 12) - *(int*)((byte*)dmbar + 20);
+		int dx12 = *(int*)((byte*)dmbar + 8) - *(int*)((byte*)dmbar + 16);
+		int side12Sq = dx12 * dx12 + dy12 * dy12;
+		if (side12Sq < 400)
 		{
 			return 0;
 		}
 
-		int num5 = *(int*)((byte*)dmbar + 4) - *(int*)((byte*)dmbar + 20);
-		int num6 = *(int*)dmbar;
-		int num7 = num6 - *(int*)((byte*)dmbar + 16);
-		int num8 = num7 * num7 + num5 * num5;
-		if (num8 < 400)
+		int dy02 = *(int*)((byte*)dmbar + 4) - *(int*)((byte*)dmbar + 20);
+		int x0 = *(int*)dmbar;
+		int dx02 = x0 - *(int*)((byte*)dmbar + 16);
+		int side02Sq = dx02 * dx02 + dy02 * dy02;
+		if (side02Sq < 400)
 		{
 			return 0;
 		}
 
-		int num9 = *(int*)((byte*)dmbar + 4) - *(int*)((byte*)dmbar + 12);
-		int num10 = num6 - *(int*)((byte*)dmbar + 8);
-		int num11 = num10 * num10 + num9 * num9;
-		if (num11 < 400)
+		int dy01 = *(int*)((byte*)dmbar + 4) - *(int*)((byte*)dmbar + 12);
+		int dx01 = x0 - *(int*)((byte*)dmbar + 8);
+		int side01Sq = dx01 * dx01 + dy01 * dy01;
+		if (side01Sq < 400)
 		{
 			return 0;
 		}
 
-		int num12 = (int)Math.Sqrt(num3);
-		int num13 = (int)Math.Sqrt(num8);
-		if (num12 != 0 && num13 != 0)
+		int side12 = (int)Math.Sqrt(side12Sq);
+		int side02 = (int)Math.Sqrt(side02Sq);
+		if (side12 != 0 && side02 != 0)
 		{
-			int num14 = num12 / 3;
-			// Passes when num12 is within num12/3 of one, two, three or four times num13. Example:
+			int tolerance = side12 / 3;
+			// Passes when side12 is within side12/3 of one, two, three or four times side02. Example:
 			// sides 60 and 31 pass because 2*31 = 62.
-			if (Math.Abs(num12 - num13) > num14 && Math.Abs((num13 << 1) - num12) > num14 && Math.Abs(num13 * 3 - num12) > num14 && Math.Abs((num13 << 2) - num12) > num14)
+			if (Math.Abs(side12 - side02) > tolerance && Math.Abs((side02 << 1) - side12) > tolerance && Math.Abs(side02 * 3 - side12) > tolerance && Math.Abs((side02 << 2) - side12) > tolerance)
 			{
 				return 0;
 			}
 
 			// Law of cosines for the angle at the third point. Truncated square roots can push the
 			// ratio slightly past ±1, where Acos yields NaN, and the next check rejects that case.
-			double num16 = (double)(num8 - num11 + num3) / (double)(num13 * num12 << 1);
-			double num15 = Math.Acos(num16);
-			if (Math.Abs(num16) > 1.0)
+			double cosVertex = (double)(side02Sq - side01Sq + side12Sq) / (side02 * side12 << 1);
+			double angle = Math.Acos(cosVertex);
+			if (Math.Abs(cosVertex) > 1.0)
 			{
 				return 0;
 			}
 
 			// The bounds are roughly 45 and 135 degrees.
-			if (num15 < 0.78)
+			if (angle < 0.78)
 			{
 				return 0;
 			}
 
-			if (num15 > 2.36)
+			if (angle > 2.36)
 			{
 				return 0;
 			}
@@ -290,33 +290,33 @@ partial class Module
 	/// </summary>
 	public static unsafe void ScaleDatamatrixCorners(void* hBarcode, tagDataMatrixBarcode* dmbar)
 	{
-		int num = *(int*)((byte*)dmbar + 8292);
-		if (num <= 1)
+		int factor = *(int*)((byte*)dmbar + 8292);
+		if (factor <= 1)
 		{
 			if (*(double*)((byte*)dmbar + 8456) < 4.0)
 			{
-				num = 2;
-				*(int*)((byte*)dmbar + 8292) = num;
+				factor = 2;
+				*(int*)((byte*)dmbar + 8292) = factor;
 			}
 			else
 			{
-				num = 1;
-				*(int*)((byte*)dmbar + 8292) = num;
+				factor = 1;
+				*(int*)((byte*)dmbar + 8292) = factor;
 			}
 
-			int num2 = *(int*)((byte*)dmbar + 52);
-			int num3 = *(int*)((byte*)dmbar + 56);
-			*(int*)dmbar = (*(int*)dmbar - num2) * num;
-			*(int*)((byte*)dmbar + 4) = (*(int*)((byte*)dmbar + 4) - num3) * num;
-			*(int*)((byte*)dmbar + 8) = (*(int*)((byte*)dmbar + 8) - num2) * num;
-			*(int*)((byte*)dmbar + 12) = (*(int*)((byte*)dmbar + 12) - num3) * num;
-			*(int*)((byte*)dmbar + 16) = (*(int*)((byte*)dmbar + 16) - num2) * num;
-			*(int*)((byte*)dmbar + 20) = (*(int*)((byte*)dmbar + 20) - num3) * num;
-			*(int*)((byte*)dmbar + 24) = (*(int*)((byte*)dmbar + 24) - num2) * num;
-			*(int*)((byte*)dmbar + 28) = (*(int*)((byte*)dmbar + 28) - num3) * num;
-			*(int*)((byte*)dmbar + 8280) = *(int*)((byte*)dmbar + 8280) * num;
-			*(int*)((byte*)dmbar + 8284) = *(int*)((byte*)dmbar + 8284) * num;
-			*(double*)((byte*)dmbar + 8456) = (double)num * (*(double*)((byte*)dmbar + 8456));
+			int originX = *(int*)((byte*)dmbar + 52);
+			int originY = *(int*)((byte*)dmbar + 56);
+			*(int*)dmbar = (*(int*)dmbar - originX) * factor;
+			*(int*)((byte*)dmbar + 4) = (*(int*)((byte*)dmbar + 4) - originY) * factor;
+			*(int*)((byte*)dmbar + 8) = (*(int*)((byte*)dmbar + 8) - originX) * factor;
+			*(int*)((byte*)dmbar + 12) = (*(int*)((byte*)dmbar + 12) - originY) * factor;
+			*(int*)((byte*)dmbar + 16) = (*(int*)((byte*)dmbar + 16) - originX) * factor;
+			*(int*)((byte*)dmbar + 20) = (*(int*)((byte*)dmbar + 20) - originY) * factor;
+			*(int*)((byte*)dmbar + 24) = (*(int*)((byte*)dmbar + 24) - originX) * factor;
+			*(int*)((byte*)dmbar + 28) = (*(int*)((byte*)dmbar + 28) - originY) * factor;
+			*(int*)((byte*)dmbar + 8280) = *(int*)((byte*)dmbar + 8280) * factor;
+			*(int*)((byte*)dmbar + 8284) = *(int*)((byte*)dmbar + 8284) * factor;
+			*(double*)((byte*)dmbar + 8456) = factor * *(double*)((byte*)dmbar + 8456);
 			*(int*)((byte*)dmbar + 52) = 0;
 			*(int*)((byte*)dmbar + 56) = 0;
 		}
@@ -333,13 +333,13 @@ partial class Module
 	/// </summary>
 	public static unsafe void UnpackBase40(void* hBarcode, tagDataMatrixBarcode* dmbar, byte* data, int* c)
 	{
-		int num = *data * 256 + data[1];
-		int num2 = --num % 40;
-		*(int*)(c + 2) = num2;
-		num /= 40;
-		int num3 = num % 40;
-		*(int*)(c + 1) = num3;
-		*c = (num - num3) / 40;
+		int value = *data * 256 + data[1];
+		int lowDigit = --value % 40;
+		c[2] = lowDigit;
+		value /= 40;
+		int midDigit = value % 40;
+		c[1] = midDigit;
+		*c = (value - midDigit) / 40;
 	}
 
 	/// <summary>
@@ -349,9 +349,9 @@ partial class Module
 	public static unsafe void UnpackEdifact(void* hBarcode, tagDataMatrixBarcode* dmbar, byte* data, int* c)
 	{
 		*c = *data >> 2;
-		*(int*)(c + 1) = ((*data & 3) << 4) | (data[1] >> 4);
-		*(int*)(c + 2) = ((data[1] & 0xF) << 2) | (data[2] >> 6);
-		*(int*)(c + 3) = data[2] & 0x3F;
+		c[1] = ((*data & 3) << 4) | (data[1] >> 4);
+		c[2] = ((data[1] & 0xF) << 2) | (data[2] >> 6);
+		c[3] = data[2] & 0x3F;
 	}
 
 	/// <summary>
@@ -360,49 +360,49 @@ partial class Module
 	/// </summary>
 	public static int Unrandomize255(int val, int pos)
 	{
-		int num = val - pos * 149 % 255 - 1;
-		if (num >= 0)
+		int unrandomized = val - pos * 149 % 255 - 1;
+		if (unrandomized >= 0)
 		{
-			return num;
+			return unrandomized;
 		}
 
-		return num + 256;
+		return unrandomized + 256;
 	}
 
 	/// <summary>
-	/// Probes iRow - i, then iRow + i, for i from num-4 to num-1, with num being len clamped to
+	/// Probes iRow - i, then iRow + i, for i from reach-4 to reach-1, with reach being len clamped to
 	/// 4..14. Returns 1 only when exactly one side has a hit. When len is 4 or less the offsets
 	/// include 0, so a hit on iRow itself counts on both sides and the result is 0.
 	/// </summary>
 	public static unsafe int IsDatamatrixEdge(void* hBarcode, tagDataMatrixBarcode* dmbar, uint iRow, int iPos, int len)
 	{
-		int num = 14;
+		int reach = 14;
 		if (len < 14)
 		{
-			num = len;
+			reach = len;
 			if (len < 4)
 			{
-				num = 4;
+				reach = 4;
 			}
 		}
 
-		bool flag = false;
-		for (int i = num - 4; i < num; i++)
+		bool hitBefore = false;
+		for (int i = reach - 4; i < reach; i++)
 		{
-			int num2 = (int)iRow - i;
-			if (IsBlackInLine(hBarcode, dmbar, iPos, num2) != 0)
+			int line = (int)iRow - i;
+			if (IsBlackInLine(hBarcode, dmbar, iPos, line) != 0)
 			{
-				flag = true;
+				hitBefore = true;
 				break;
 			}
 		}
 
-		for (int i = num - 4; i < num; i++)
+		for (int i = reach - 4; i < reach; i++)
 		{
-			int num2 = i + (int)iRow;
-			if (IsBlackInLine(hBarcode, dmbar, iPos, num2) != 0)
+			int line = i + (int)iRow;
+			if (IsBlackInLine(hBarcode, dmbar, iPos, line) != 0)
 			{
-				if (flag)
+				if (hitBefore)
 				{
 					return 0;
 				}
@@ -411,7 +411,7 @@ partial class Module
 			}
 		}
 
-		if (!flag)
+		if (!hitBefore)
 		{
 			return 0;
 		}
@@ -471,24 +471,24 @@ partial class Module
 	/// </summary>
 	public static unsafe void FreeDatamatrix(tagDataMatrixBarcode* dmbar)
 	{
-		void* ptr = (void*)(*(int*)((byte*)dmbar + 36));
-		free(ptr);
-		uint num = (uint)(*(int*)((byte*)dmbar + 72));
-		if (num != 0)
+		void* runBuffer = (void*)(*(int*)((byte*)dmbar + 36));
+		free(runBuffer);
+		uint codewords = (uint)(*(int*)((byte*)dmbar + 72));
+		if (codewords != 0)
 		{
-			free((void*)num);
+			free((void*)codewords);
 		}
 
-		uint num2 = (uint)(*(int*)((byte*)dmbar + 32));
-		if (num2 != 0)
+		uint modules = (uint)(*(int*)((byte*)dmbar + 32));
+		if (modules != 0)
 		{
-			free((void*)num2);
+			free((void*)modules);
 		}
 
-		uint num3 = (uint)(*(int*)((byte*)dmbar + 40));
-		if (num3 != 0)
+		uint placement = (uint)(*(int*)((byte*)dmbar + 40));
+		if (placement != 0)
 		{
-			free((void*)num3);
+			free((void*)placement);
 		}
 	}
 
@@ -500,13 +500,13 @@ partial class Module
 	{
 		if (p1 != 0 && p2 != 0)
 		{
-			int num = *(int*)(p1 * 4 + (byte*)dmec + 1020) + *(int*)(p2 * 4 + (byte*)dmec + 1020);
-			if (num > 254)
+			int logSum = *(int*)(p1 * 4 + (byte*)dmec + 1020) + *(int*)(p2 * 4 + (byte*)dmec + 1020);
+			if (logSum > 254)
 			{
-				num -= 255;
+				logSum -= 255;
 			}
 
-			return *(int*)(num * 4 + (byte*)dmec);
+			return *(int*)(logSum * 4 + (byte*)dmec);
 		}
 
 		return 0;
@@ -528,18 +528,18 @@ partial class Module
 			return 0;
 		}
 
-		int num = *(int*)(p1 * 4 + (byte*)dmec + 1020) - *(int*)(p2 * 4 + (byte*)dmec + 1020);
-		if (num < 0)
+		int logDifference = *(int*)(p1 * 4 + (byte*)dmec + 1020) - *(int*)(p2 * 4 + (byte*)dmec + 1020);
+		if (logDifference < 0)
 		{
-			num += 255;
+			logDifference += 255;
 		}
 
-		if (num > 254)
+		if (logDifference > 254)
 		{
-			num -= 255;
+			logDifference -= 255;
 		}
 
-		return *(int*)(num * 4 + (byte*)dmec);
+		return *(int*)(logDifference * 4 + (byte*)dmec);
 	}
 
 	/// <summary>
@@ -549,23 +549,23 @@ partial class Module
 	/// </summary>
 	public static unsafe void GaloisInit(tagDMEC* dmec, int GEN)
 	{
-		tagDMEC* ptr = (tagDMEC*)((byte*)dmec + 1020);
-		uint num = 256u;
+		tagDMEC* logEntry = (tagDMEC*)((byte*)dmec + 1020);
+		uint entriesLeft = 256u;
 		do
 		{
-			*(int*)ptr = 0;
-			ptr = (tagDMEC*)((byte*)ptr + 4);
+			*(int*)logEntry = 0;
+			logEntry = (tagDMEC*)((byte*)logEntry + 4);
 		}
-		while (--num != 0);
-		int num2 = 1;
+		while (--entriesLeft != 0);
+		int power = 1;
 		for (int i = 0; i < 255; i++)
 		{
-			*(int*)(i * 4 + (byte*)dmec) = num2;
-			*(int*)(num2 * 4 + (byte*)dmec + 1020) = i;
-			num2 *= 2;
-			if (num2 > 255)
+			*(int*)(i * 4 + (byte*)dmec) = power;
+			*(int*)(power * 4 + (byte*)dmec + 1020) = i;
+			power *= 2;
+			if (power > 255)
 			{
-				num2 ^= GEN + 256;
+				power ^= GEN + 256;
 			}
 		}
 	}
@@ -578,100 +578,100 @@ partial class Module
 	/// </summary>
 	public static unsafe void GaloisSyndromes(tagDMEC* dmec, byte* sym, int size, int rssize, int isize, int v)
 	{
-		int num = 0;
+		int word = 0;
 		if (0 < size)
 		{
-			tagDMEC* ptr = (tagDMEC*)((byte*)dmec + 2044);
+			tagDMEC* logOut = (tagDMEC*)((byte*)dmec + 2044);
 			do
 			{
-				byte b = *(byte*)(sym + v);
-				int num2 = ((b != 0) ? (*(int*)((int)b * 4 + (byte*)dmec + 1020)) : 255);
-				if (num2 != 255)
+				byte codeword = sym[v];
+				int wordLog = ((codeword != 0) ? (*(int*)(codeword * 4 + (byte*)dmec + 1020)) : 255);
+				if (wordLog != 255)
 				{
-					num2 = size - num + num2;
-					if (num2 > 254)
+					wordLog = size - word + wordLog;
+					if (wordLog > 254)
 					{
-						num2 -= 255;
+						wordLog -= 255;
 					}
 				}
 
-				*(int*)ptr = num2;
-				num++;
-				ptr = (tagDMEC*)((byte*)ptr + 4);
-				sym = (byte*)((byte*)sym + isize);
+				*(int*)logOut = wordLog;
+				word++;
+				logOut = (tagDMEC*)((byte*)logOut + 4);
+				sym += isize;
 			}
-			while (num < size);
+			while (word < size);
 		}
 
-		int num3 = rssize * 2;
-		if (0 < num3)
+		int syndromeCount = rssize * 2;
+		if (0 < syndromeCount)
 		{
-			tagDMEC* ptr2 = (tagDMEC*)((byte*)dmec + 3068);
-			uint num4 = (uint)num3;
+			tagDMEC* syndrome = (tagDMEC*)((byte*)dmec + 3068);
+			uint syndromesLeft = (uint)syndromeCount;
 			do
 			{
-				*(int*)ptr2 = 0;
-				num = 0;
+				*(int*)syndrome = 0;
+				word = 0;
 				if (0 < size)
 				{
-					tagDMEC* ptr3 = (tagDMEC*)((byte*)dmec + 2044);
+					tagDMEC* logEntry = (tagDMEC*)((byte*)dmec + 2044);
 					do
 					{
-						int num5 = *(int*)ptr3;
-						if (num5 != 255)
+						int wordLog = *(int*)logEntry;
+						if (wordLog != 255)
 						{
-							*(int*)ptr2 ^= *(int*)(num5 * 4 + (byte*)dmec);
-							int num6 = *(int*)ptr3 - num + size;
-							int num7 = num6;
-							if (num6 > 254)
+							*(int*)syndrome ^= *(int*)(wordLog * 4 + (byte*)dmec);
+							int advanced = *(int*)logEntry - word + size;
+							int wrapped = advanced;
+							if (advanced > 254)
 							{
-								num7 = num6 - 255;
+								wrapped = advanced - 255;
 							}
 
-							*(int*)ptr3 = num7;
+							*(int*)logEntry = wrapped;
 						}
 
-						num++;
-						ptr3 = (tagDMEC*)((byte*)ptr3 + 4);
+						word++;
+						logEntry = (tagDMEC*)((byte*)logEntry + 4);
 					}
-					while (num < size);
+					while (word < size);
 				}
 
-				ptr2 = (tagDMEC*)((byte*)ptr2 + 4);
+				syndrome = (tagDMEC*)((byte*)syndrome + 4);
 			}
-			while (--num4 != 0);
+			while (--syndromesLeft != 0);
 		}
 
 		// Copies the syndromes into rssize rows of 37 ints at 4092, with row r holding syndromes
 		// r..r+rssize, so rssize+1 must not exceed 37. Example: rssize 2 gives rows {S0,S1,S2} and
 		// {S1,S2,S3}.
-		int num8 = rssize * 0x25;
-		if (0 < num8)
+		int matrixCells = rssize * 0x25;
+		if (0 < matrixCells)
 		{
-			tagDMEC* ptr4 = (tagDMEC*)((byte*)dmec + 3068);
-			tagDMEC* ptr5 = (tagDMEC*)((byte*)dmec + 4092);
+			tagDMEC* rowStart = (tagDMEC*)((byte*)dmec + 3068);
+			tagDMEC* row = (tagDMEC*)((byte*)dmec + 4092);
 			// This equals rssize for any positive rssize.
-			uint num9 = (uint)(num8 - 1) / 37u + 1;
+			uint rowsLeft = (uint)(matrixCells - 1) / 37u + 1;
 			do
 			{
 				if (0 <= rssize)
 				{
-					tagDMEC* ptr6 = ptr5;
-					tagDMEC* ptr7 = ptr4;
-					uint num10 = (uint)(rssize + 1);
+					tagDMEC* cell = row;
+					tagDMEC* source = rowStart;
+					uint cellsLeft = (uint)(rssize + 1);
 					do
 					{
-						*(int*)ptr6 = *(int*)ptr7;
-						ptr7 = (tagDMEC*)((byte*)ptr7 + 4);
-						ptr6 = (tagDMEC*)((byte*)ptr6 + 4);
+						*(int*)cell = *(int*)source;
+						source = (tagDMEC*)((byte*)source + 4);
+						cell = (tagDMEC*)((byte*)cell + 4);
 					}
-					while (--num10 != 0);
+					while (--cellsLeft != 0);
 				}
 
-				ptr5 = (tagDMEC*)((byte*)ptr5 + 148);
-				ptr4 = (tagDMEC*)((byte*)ptr4 + 4);
+				row = (tagDMEC*)((byte*)row + 148);
+				rowStart = (tagDMEC*)((byte*)rowStart + 4);
 			}
-			while (--num9 != 0);
+			while (--rowsLeft != 0);
 		}
 	}
 
@@ -693,7 +693,7 @@ partial class Module
 			row = 4 - (ncol + 4) % 8 + row;
 		}
 
-		*(int*)((ncol * row + col) * 4 + (byte*)array) = chr * 10 + bit;
+		array[ncol * row + col] = chr * 10 + bit;
 	}
 
 	/// <summary>
@@ -702,127 +702,127 @@ partial class Module
 	/// </summary>
 	public static unsafe void PlaceUtah(int* array, int nrow, int ncol, int row, int col, int chr)
 	{
-		int num2 = col - 2;
-		int num3 = row - 2;
-		if (num3 < 0)
+		int col1 = col - 2;
+		int row1 = row - 2;
+		if (row1 < 0)
 		{
-			num3 = nrow + num3;
-			num2 = 4 - (nrow + 4) % 8 + num2;
+			row1 = nrow + row1;
+			col1 = 4 - (nrow + 4) % 8 + col1;
 		}
 
-		if (num2 < 0)
+		if (col1 < 0)
 		{
-			num2 = ncol + num2;
-			num3 = 4 - (ncol + 4) % 8 + num3;
+			col1 = ncol + col1;
+			row1 = 4 - (ncol + 4) % 8 + row1;
 		}
 
-		int num4 = chr * 10;
-		*(int*)((num3 * ncol + num2) * 4 + (byte*)array) = num4 + 1;
-		int num5 = col - 1;
-		int num6 = row - 2;
-		if (num6 < 0)
+		int markBase = chr * 10;
+		array[row1 * ncol + col1] = markBase + 1;
+		int col2 = col - 1;
+		int row2 = row - 2;
+		if (row2 < 0)
 		{
-			num6 = nrow + num6;
-			num5 = 4 - (nrow + 4) % 8 + num5;
+			row2 = nrow + row2;
+			col2 = 4 - (nrow + 4) % 8 + col2;
 		}
 
-		if (num5 < 0)
+		if (col2 < 0)
 		{
-			num5 = ncol + num5;
-			num6 = 4 - (ncol + 4) % 8 + num6;
+			col2 = ncol + col2;
+			row2 = 4 - (ncol + 4) % 8 + row2;
 		}
 
-		*(int*)((num6 * ncol + num5) * 4 + (byte*)array) = num4 + 2;
-		int num7 = col - 2;
-		int num8 = row - 1;
-		if (num8 < 0)
+		array[row2 * ncol + col2] = markBase + 2;
+		int col3 = col - 2;
+		int row3 = row - 1;
+		if (row3 < 0)
 		{
-			num8 = nrow + num8;
-			num7 = 4 - (nrow + 4) % 8 + num7;
+			row3 = nrow + row3;
+			col3 = 4 - (nrow + 4) % 8 + col3;
 		}
 
-		if (num7 < 0)
+		if (col3 < 0)
 		{
-			num7 = ncol + num7;
-			num8 = 4 - (ncol + 4) % 8 + num8;
+			col3 = ncol + col3;
+			row3 = 4 - (ncol + 4) % 8 + row3;
 		}
 
-		*(int*)((num8 * ncol + num7) * 4 + (byte*)array) = num4 + 3;
-		int num9 = col - 1;
-		num2 = row - 1;
-		if (num2 < 0)
+		array[row3 * ncol + col3] = markBase + 3;
+		int col4 = col - 1;
+		int row4 = row - 1;
+		if (row4 < 0)
 		{
-			num2 = nrow + num2;
-			num9 = 4 - (nrow + 4) % 8 + num9;
+			row4 = nrow + row4;
+			col4 = 4 - (nrow + 4) % 8 + col4;
 		}
 
-		if (num9 < 0)
+		if (col4 < 0)
 		{
-			num9 = ncol + num9;
-			num2 = 4 - (ncol + 4) % 8 + num2;
+			col4 = ncol + col4;
+			row4 = 4 - (ncol + 4) % 8 + row4;
 		}
 
-		*(int*)((num2 * ncol + num9) * 4 + (byte*)array) = num4 + 4;
-		num2 = col;
-		int num10 = row - 1;
-		if (num10 < 0)
+		array[row4 * ncol + col4] = markBase + 4;
+		int col5 = col;
+		int row5 = row - 1;
+		if (row5 < 0)
 		{
-			num10 = nrow + num10;
-			num2 = col - (nrow + 4) % 8 + 4;
+			row5 = nrow + row5;
+			col5 = col - (nrow + 4) % 8 + 4;
 		}
 
-		if (num2 < 0)
+		if (col5 < 0)
 		{
-			num2 = ncol + num2;
-			num10 = 4 - (ncol + 4) % 8 + num10;
+			col5 = ncol + col5;
+			row5 = 4 - (ncol + 4) % 8 + row5;
 		}
 
-		*(int*)((num10 * ncol + num2) * 4 + (byte*)array) = num4 + 5;
-		num3 = col - 2;
-		num2 = row;
+		array[row5 * ncol + col5] = markBase + 5;
+		int col6 = col - 2;
+		int row6 = row;
 		if (row < 0)
 		{
-			num2 = nrow + row;
-			num3 = 4 - (nrow + 4) % 8 + num3;
+			row6 = nrow + row;
+			col6 = 4 - (nrow + 4) % 8 + col6;
 		}
 
-		if (num3 < 0)
+		if (col6 < 0)
 		{
-			num3 = ncol + num3;
-			num2 = 4 - (ncol + 4) % 8 + num2;
+			col6 = ncol + col6;
+			row6 = 4 - (ncol + 4) % 8 + row6;
 		}
 
-		*(int*)((num2 * ncol + num3) * 4 + (byte*)array) = num4 + 6;
-		int num11 = col - 1;
-		int num12 = row;
+		array[row6 * ncol + col6] = markBase + 6;
+		int col7 = col - 1;
+		int row7 = row;
 		if (row < 0)
 		{
-			num12 = nrow + row;
-			num11 = 4 - (nrow + 4) % 8 + num11;
+			row7 = nrow + row;
+			col7 = 4 - (nrow + 4) % 8 + col7;
 		}
 
-		if (num11 < 0)
+		if (col7 < 0)
 		{
-			num11 = ncol + num11;
-			num12 = 4 - (ncol + 4) % 8 + num12;
+			col7 = ncol + col7;
+			row7 = 4 - (ncol + 4) % 8 + row7;
 		}
 
-		*(int*)((num12 * ncol + num11) * 4 + (byte*)array) = num4 + 7;
-		num2 = col;
-		num9 = row;
+		array[row7 * ncol + col7] = markBase + 7;
+		int col8 = col;
+		int row8 = row;
 		if (row < 0)
 		{
-			num9 = nrow + row;
-			num2 = col - (nrow + 4) % 8 + 4;
+			row8 = nrow + row;
+			col8 = col - (nrow + 4) % 8 + 4;
 		}
 
-		if (num2 < 0)
+		if (col8 < 0)
 		{
-			num2 = ncol + num2;
-			num9 = 4 - (ncol + 4) % 8 + num9;
+			col8 = ncol + col8;
+			row8 = 4 - (ncol + 4) % 8 + row8;
 		}
 
-		*(int*)((num9 * ncol + num2) * 4 + (byte*)array) = num4 + 8;
+		array[row8 * ncol + col8] = markBase + 8;
 	}
 
 	/// <summary>
@@ -831,94 +831,94 @@ partial class Module
 	/// </summary>
 	public static unsafe void PlaceCorner1(int* array, int nrow, int ncol, int chr)
 	{
-		int num = 0;
-		int num2 = nrow - 1;
-		if (num2 < 0)
+		int col1 = 0;
+		int row1 = nrow - 1;
+		if (row1 < 0)
 		{
-			num2 = nrow + num2;
-			num = 4 - (nrow + 4) % 8;
-			if (num < 0)
+			row1 = nrow + row1;
+			col1 = 4 - (nrow + 4) % 8;
+			if (col1 < 0)
 			{
-				num = ncol + num;
-				num2 = 4 - (ncol + 4) % 8 + num2;
+				col1 = ncol + col1;
+				row1 = 4 - (ncol + 4) % 8 + row1;
 			}
 		}
 
-		int num3 = chr * 10;
-		*(int*)((num2 * ncol + num) * 4 + (byte*)array) = num3 + 1;
-		int num4 = 1;
-		int num5 = nrow - 1;
-		if (num5 < 0)
+		int markBase = chr * 10;
+		array[row1 * ncol + col1] = markBase + 1;
+		int col2 = 1;
+		int row2 = nrow - 1;
+		if (row2 < 0)
 		{
-			num5 = nrow + num5;
-			num4 = 5 - (nrow + 4) % 8;
-			if (num4 < 0)
+			row2 = nrow + row2;
+			col2 = 5 - (nrow + 4) % 8;
+			if (col2 < 0)
 			{
-				num4 = ncol + num4;
-				num5 = 4 - (ncol + 4) % 8 + num5;
+				col2 = ncol + col2;
+				row2 = 4 - (ncol + 4) % 8 + row2;
 			}
 		}
 
-		*(int*)((num5 * ncol + num4) * 4 + (byte*)array) = num3 + 2;
-		int num6 = 2;
-		int num7 = nrow - 1;
-		if (num7 < 0)
+		array[row2 * ncol + col2] = markBase + 2;
+		int col3 = 2;
+		int row3 = nrow - 1;
+		if (row3 < 0)
 		{
-			num7 = nrow + num7;
-			num6 = 6 - (nrow + 4) % 8;
-			if (num6 < 0)
+			row3 = nrow + row3;
+			col3 = 6 - (nrow + 4) % 8;
+			if (col3 < 0)
 			{
-				num6 = ncol + num6;
-				num7 = 4 - (ncol + 4) % 8 + num7;
+				col3 = ncol + col3;
+				row3 = 4 - (ncol + 4) % 8 + row3;
 			}
 		}
 
-		*(int*)((num7 * ncol + num6) * 4 + (byte*)array) = num3 + 3;
-		int num8 = ncol - 2;
-		int num9 = 0;
-		if (num8 < 0)
+		array[row3 * ncol + col3] = markBase + 3;
+		int col4 = ncol - 2;
+		int row4 = 0;
+		if (col4 < 0)
 		{
-			num8 = ncol + num8;
-			num9 = 4 - (ncol + 4) % 8;
+			col4 = ncol + col4;
+			row4 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num9 * ncol + num8) * 4 + (byte*)array) = num3 + 4;
-		int num10 = ncol - 1;
-		int num11 = 0;
-		if (num10 < 0)
+		array[row4 * ncol + col4] = markBase + 4;
+		int col5 = ncol - 1;
+		int row5 = 0;
+		if (col5 < 0)
 		{
-			num10 = ncol + num10;
-			num11 = 4 - (ncol + 4) % 8;
+			col5 = ncol + col5;
+			row5 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num11 * ncol + num10) * 4 + (byte*)array) = num3 + 5;
-		int num12 = ncol - 1;
-		int num13 = 1;
-		if (num12 < 0)
+		array[row5 * ncol + col5] = markBase + 5;
+		int col6 = ncol - 1;
+		int row6 = 1;
+		if (col6 < 0)
 		{
-			num12 = ncol + num12;
-			num13 = 5 - (ncol + 4) % 8;
+			col6 = ncol + col6;
+			row6 = 5 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num13 * ncol + num12) * 4 + (byte*)array) = num3 + 6;
-		int num14 = ncol - 1;
-		int num15 = 2;
-		if (num14 < 0)
+		array[row6 * ncol + col6] = markBase + 6;
+		int col7 = ncol - 1;
+		int row7 = 2;
+		if (col7 < 0)
 		{
-			num14 = ncol + num14;
-			num15 = 6 - (ncol + 4) % 8;
+			col7 = ncol + col7;
+			row7 = 6 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num15 * ncol + num14) * 4 + (byte*)array) = num3 + 7;
-		int num16 = ncol - 1;
-		int num17 = 3;
-		if (num16 < 0)
+		array[row7 * ncol + col7] = markBase + 7;
+		int col8 = ncol - 1;
+		int row8 = 3;
+		if (col8 < 0)
 		{
-			num16 = ncol + num16;
-			num17 = 7 - (ncol + 4) % 8;
+			col8 = ncol + col8;
+			row8 = 7 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num17 * ncol + num16) * 4 + (byte*)array) = num3 + 8;
+		array[row8 * ncol + col8] = markBase + 8;
 	}
 
 	/// <summary>
@@ -927,94 +927,94 @@ partial class Module
 	/// </summary>
 	public static unsafe void PlaceCorner2(int* array, int nrow, int ncol, int chr)
 	{
-		int num = 0;
-		int num2 = nrow - 3;
-		if (num2 < 0)
+		int col1 = 0;
+		int row1 = nrow - 3;
+		if (row1 < 0)
 		{
-			num2 = nrow + num2;
-			num = 4 - (nrow + 4) % 8;
-			if (num < 0)
+			row1 = nrow + row1;
+			col1 = 4 - (nrow + 4) % 8;
+			if (col1 < 0)
 			{
-				num = ncol + num;
-				num2 = 4 - (ncol + 4) % 8 + num2;
+				col1 = ncol + col1;
+				row1 = 4 - (ncol + 4) % 8 + row1;
 			}
 		}
 
-		int num3 = chr * 10;
-		*(int*)((num2 * ncol + num) * 4 + (byte*)array) = num3 + 1;
-		int num4 = 0;
-		int num5 = nrow - 2;
-		if (num5 < 0)
+		int markBase = chr * 10;
+		array[row1 * ncol + col1] = markBase + 1;
+		int col2 = 0;
+		int row2 = nrow - 2;
+		if (row2 < 0)
 		{
-			num5 = nrow + num5;
-			num4 = 4 - (nrow + 4) % 8;
-			if (num4 < 0)
+			row2 = nrow + row2;
+			col2 = 4 - (nrow + 4) % 8;
+			if (col2 < 0)
 			{
-				num4 = ncol + num4;
-				num5 = 4 - (ncol + 4) % 8 + num5;
+				col2 = ncol + col2;
+				row2 = 4 - (ncol + 4) % 8 + row2;
 			}
 		}
 
-		*(int*)((num5 * ncol + num4) * 4 + (byte*)array) = num3 + 2;
-		int num6 = 0;
-		int num7 = nrow - 1;
-		if (num7 < 0)
+		array[row2 * ncol + col2] = markBase + 2;
+		int col3 = 0;
+		int row3 = nrow - 1;
+		if (row3 < 0)
 		{
-			num7 = nrow + num7;
-			num6 = 4 - (nrow + 4) % 8;
-			if (num6 < 0)
+			row3 = nrow + row3;
+			col3 = 4 - (nrow + 4) % 8;
+			if (col3 < 0)
 			{
-				num6 = ncol + num6;
-				num7 = 4 - (ncol + 4) % 8 + num7;
+				col3 = ncol + col3;
+				row3 = 4 - (ncol + 4) % 8 + row3;
 			}
 		}
 
-		*(int*)((num7 * ncol + num6) * 4 + (byte*)array) = num3 + 3;
-		int num8 = ncol - 4;
-		int num9 = 0;
-		if (num8 < 0)
+		array[row3 * ncol + col3] = markBase + 3;
+		int col4 = ncol - 4;
+		int row4 = 0;
+		if (col4 < 0)
 		{
-			num8 = ncol + num8;
-			num9 = 4 - (ncol + 4) % 8;
+			col4 = ncol + col4;
+			row4 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num9 * ncol + num8) * 4 + (byte*)array) = num3 + 4;
-		int num10 = ncol - 3;
-		int num11 = 0;
-		if (num10 < 0)
+		array[row4 * ncol + col4] = markBase + 4;
+		int col5 = ncol - 3;
+		int row5 = 0;
+		if (col5 < 0)
 		{
-			num10 = ncol + num10;
-			num11 = 4 - (ncol + 4) % 8;
+			col5 = ncol + col5;
+			row5 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num11 * ncol + num10) * 4 + (byte*)array) = num3 + 5;
-		int num12 = ncol - 2;
-		int num13 = 0;
-		if (num12 < 0)
+		array[row5 * ncol + col5] = markBase + 5;
+		int col6 = ncol - 2;
+		int row6 = 0;
+		if (col6 < 0)
 		{
-			num12 = ncol + num12;
-			num13 = 4 - (ncol + 4) % 8;
+			col6 = ncol + col6;
+			row6 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num13 * ncol + num12) * 4 + (byte*)array) = num3 + 6;
-		int num14 = ncol - 1;
-		int num15 = 0;
-		if (num14 < 0)
+		array[row6 * ncol + col6] = markBase + 6;
+		int col7 = ncol - 1;
+		int row7 = 0;
+		if (col7 < 0)
 		{
-			num14 = ncol + num14;
-			num15 = 4 - (ncol + 4) % 8;
+			col7 = ncol + col7;
+			row7 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num15 * ncol + num14) * 4 + (byte*)array) = num3 + 7;
-		int num16 = ncol - 1;
-		int num17 = 1;
-		if (num16 < 0)
+		array[row7 * ncol + col7] = markBase + 7;
+		int col8 = ncol - 1;
+		int row8 = 1;
+		if (col8 < 0)
 		{
-			num16 = ncol + num16;
-			num17 = 5 - (ncol + 4) % 8;
+			col8 = ncol + col8;
+			row8 = 5 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num17 * ncol + num16) * 4 + (byte*)array) = num3 + 8;
+		array[row8 * ncol + col8] = markBase + 8;
 	}
 
 	/// <summary>
@@ -1023,94 +1023,94 @@ partial class Module
 	/// </summary>
 	public static unsafe void PlaceCorner3(int* array, int nrow, int ncol, int chr)
 	{
-		int num = 0;
-		int num2 = nrow - 3;
-		if (num2 < 0)
+		int col1 = 0;
+		int row1 = nrow - 3;
+		if (row1 < 0)
 		{
-			num2 = nrow + num2;
-			num = 4 - (nrow + 4) % 8;
-			if (num < 0)
+			row1 = nrow + row1;
+			col1 = 4 - (nrow + 4) % 8;
+			if (col1 < 0)
 			{
-				num = ncol + num;
-				num2 = 4 - (ncol + 4) % 8 + num2;
+				col1 = ncol + col1;
+				row1 = 4 - (ncol + 4) % 8 + row1;
 			}
 		}
 
-		int num3 = chr * 10;
-		*(int*)((num2 * ncol + num) * 4 + (byte*)array) = num3 + 1;
-		int num4 = 0;
-		int num5 = nrow - 2;
-		if (num5 < 0)
+		int markBase = chr * 10;
+		array[row1 * ncol + col1] = markBase + 1;
+		int col2 = 0;
+		int row2 = nrow - 2;
+		if (row2 < 0)
 		{
-			num5 = nrow + num5;
-			num4 = 4 - (nrow + 4) % 8;
-			if (num4 < 0)
+			row2 = nrow + row2;
+			col2 = 4 - (nrow + 4) % 8;
+			if (col2 < 0)
 			{
-				num4 = ncol + num4;
-				num5 = 4 - (ncol + 4) % 8 + num5;
+				col2 = ncol + col2;
+				row2 = 4 - (ncol + 4) % 8 + row2;
 			}
 		}
 
-		*(int*)((num5 * ncol + num4) * 4 + (byte*)array) = num3 + 2;
-		int num6 = 0;
-		int num7 = nrow - 1;
-		if (num7 < 0)
+		array[row2 * ncol + col2] = markBase + 2;
+		int col3 = 0;
+		int row3 = nrow - 1;
+		if (row3 < 0)
 		{
-			num7 = nrow + num7;
-			num6 = 4 - (nrow + 4) % 8;
-			if (num6 < 0)
+			row3 = nrow + row3;
+			col3 = 4 - (nrow + 4) % 8;
+			if (col3 < 0)
 			{
-				num6 = ncol + num6;
-				num7 = 4 - (ncol + 4) % 8 + num7;
+				col3 = ncol + col3;
+				row3 = 4 - (ncol + 4) % 8 + row3;
 			}
 		}
 
-		*(int*)((num7 * ncol + num6) * 4 + (byte*)array) = num3 + 3;
-		int num8 = ncol - 2;
-		int num9 = 0;
-		if (num8 < 0)
+		array[row3 * ncol + col3] = markBase + 3;
+		int col4 = ncol - 2;
+		int row4 = 0;
+		if (col4 < 0)
 		{
-			num8 = ncol + num8;
-			num9 = 4 - (ncol + 4) % 8;
+			col4 = ncol + col4;
+			row4 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num9 * ncol + num8) * 4 + (byte*)array) = num3 + 4;
-		int num10 = ncol - 1;
-		int num11 = 0;
-		if (num10 < 0)
+		array[row4 * ncol + col4] = markBase + 4;
+		int col5 = ncol - 1;
+		int row5 = 0;
+		if (col5 < 0)
 		{
-			num10 = ncol + num10;
-			num11 = 4 - (ncol + 4) % 8;
+			col5 = ncol + col5;
+			row5 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num11 * ncol + num10) * 4 + (byte*)array) = num3 + 5;
-		int num12 = ncol - 1;
-		int num13 = 1;
-		if (num12 < 0)
+		array[row5 * ncol + col5] = markBase + 5;
+		int col6 = ncol - 1;
+		int row6 = 1;
+		if (col6 < 0)
 		{
-			num12 = ncol + num12;
-			num13 = 5 - (ncol + 4) % 8;
+			col6 = ncol + col6;
+			row6 = 5 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num13 * ncol + num12) * 4 + (byte*)array) = num3 + 6;
-		int num14 = ncol - 1;
-		int num15 = 2;
-		if (num14 < 0)
+		array[row6 * ncol + col6] = markBase + 6;
+		int col7 = ncol - 1;
+		int row7 = 2;
+		if (col7 < 0)
 		{
-			num14 = ncol + num14;
-			num15 = 6 - (ncol + 4) % 8;
+			col7 = ncol + col7;
+			row7 = 6 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num15 * ncol + num14) * 4 + (byte*)array) = num3 + 7;
-		int num16 = ncol - 1;
-		int num17 = 3;
-		if (num16 < 0)
+		array[row7 * ncol + col7] = markBase + 7;
+		int col8 = ncol - 1;
+		int row8 = 3;
+		if (col8 < 0)
 		{
-			num16 = ncol + num16;
-			num17 = 7 - (ncol + 4) % 8;
+			col8 = ncol + col8;
+			row8 = 7 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num17 * ncol + num16) * 4 + (byte*)array) = num3 + 8;
+		array[row8 * ncol + col8] = markBase + 8;
 	}
 
 	/// <summary>
@@ -1119,90 +1119,90 @@ partial class Module
 	/// </summary>
 	public static unsafe void PlaceCorner4(int* array, int nrow, int ncol, int chr)
 	{
-		int num = 0;
-		int num2 = nrow - 1;
-		if (num2 < 0)
+		int col1 = 0;
+		int row1 = nrow - 1;
+		if (row1 < 0)
 		{
-			num2 = nrow + num2;
-			num = 4 - (nrow + 4) % 8;
-			if (num < 0)
+			row1 = nrow + row1;
+			col1 = 4 - (nrow + 4) % 8;
+			if (col1 < 0)
 			{
-				num = ncol + num;
-				num2 = 4 - (ncol + 4) % 8 + num2;
+				col1 = ncol + col1;
+				row1 = 4 - (ncol + 4) % 8 + row1;
 			}
 		}
 
-		int num3 = chr * 10;
-		*(int*)((num2 * ncol + num) * 4 + (byte*)array) = num3 + 1;
-		int num4 = ncol - 1;
-		int num5 = nrow - 1;
-		if (num5 < 0)
+		int markBase = chr * 10;
+		array[row1 * ncol + col1] = markBase + 1;
+		int col2 = ncol - 1;
+		int row2 = nrow - 1;
+		if (row2 < 0)
 		{
-			num5 = nrow + num5;
-			num4 = 4 - (nrow + 4) % 8 + num4;
+			row2 = nrow + row2;
+			col2 = 4 - (nrow + 4) % 8 + col2;
 		}
 
-		if (num4 < 0)
+		if (col2 < 0)
 		{
-			num4 = ncol + num4;
-			num5 = 4 - (ncol + 4) % 8 + num5;
+			col2 = ncol + col2;
+			row2 = 4 - (ncol + 4) % 8 + row2;
 		}
 
-		*(int*)((num5 * ncol + num4) * 4 + (byte*)array) = num3 + 2;
-		int num6 = ncol - 3;
-		int num7 = 0;
-		if (num6 < 0)
+		array[row2 * ncol + col2] = markBase + 2;
+		int col3 = ncol - 3;
+		int row3 = 0;
+		if (col3 < 0)
 		{
-			num6 = ncol + num6;
-			num7 = 4 - (ncol + 4) % 8;
+			col3 = ncol + col3;
+			row3 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num7 * ncol + num6) * 4 + (byte*)array) = num3 + 3;
-		int num8 = ncol - 2;
-		int num9 = 0;
-		if (num8 < 0)
+		array[row3 * ncol + col3] = markBase + 3;
+		int col4 = ncol - 2;
+		int row4 = 0;
+		if (col4 < 0)
 		{
-			num8 = ncol + num8;
-			num9 = 4 - (ncol + 4) % 8;
+			col4 = ncol + col4;
+			row4 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num9 * ncol + num8) * 4 + (byte*)array) = num3 + 4;
-		int num10 = ncol - 1;
-		int num11 = 0;
-		if (num10 < 0)
+		array[row4 * ncol + col4] = markBase + 4;
+		int col5 = ncol - 1;
+		int row5 = 0;
+		if (col5 < 0)
 		{
-			num10 = ncol + num10;
-			num11 = 4 - (ncol + 4) % 8;
+			col5 = ncol + col5;
+			row5 = 4 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num11 * ncol + num10) * 4 + (byte*)array) = num3 + 5;
-		int num12 = ncol - 3;
-		int num13 = 1;
-		if (num12 < 0)
+		array[row5 * ncol + col5] = markBase + 5;
+		int col6 = ncol - 3;
+		int row6 = 1;
+		if (col6 < 0)
 		{
-			num12 = ncol + num12;
-			num13 = 5 - (ncol + 4) % 8;
+			col6 = ncol + col6;
+			row6 = 5 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num13 * ncol + num12) * 4 + (byte*)array) = num3 + 6;
-		int num14 = ncol - 2;
-		int num15 = 1;
-		if (num14 < 0)
+		array[row6 * ncol + col6] = markBase + 6;
+		int col7 = ncol - 2;
+		int row7 = 1;
+		if (col7 < 0)
 		{
-			num14 = ncol + num14;
-			num15 = 5 - (ncol + 4) % 8;
+			col7 = ncol + col7;
+			row7 = 5 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num15 * ncol + num14) * 4 + (byte*)array) = num3 + 7;
-		int num16 = ncol - 1;
-		int num17 = 1;
-		if (num16 < 0)
+		array[row7 * ncol + col7] = markBase + 7;
+		int col8 = ncol - 1;
+		int row8 = 1;
+		if (col8 < 0)
 		{
-			num16 = ncol + num16;
-			num17 = 5 - (ncol + 4) % 8;
+			col8 = ncol + col8;
+			row8 = 5 - (ncol + 4) % 8;
 		}
 
-		*(int*)((num17 * ncol + num16) * 4 + (byte*)array) = num3 + 8;
+		array[row8 * ncol + col8] = markBase + 8;
 	}
 
 	/// <summary>
@@ -1217,24 +1217,24 @@ partial class Module
 			return 0;
 		}
 
-		int num = *runs;
-		int num2 = num;
+		int widest = *runs;
+		int narrowest = widest;
 		for (int i = 1; i < count; i++)
 		{
-			ushort num3 = runs[i];
-			if (num3 < num2)
+			ushort run = runs[i];
+			if (run < narrowest)
 			{
-				num2 = num3;
+				narrowest = run;
 			}
 
-			if (num3 > num)
+			if (run > widest)
 			{
-				num = num3;
+				widest = run;
 			}
 		}
 
 		int result;
-		if (num / num2 <= 20)
+		if (widest / narrowest <= 20)
 		{
 			result = 1;
 		}
@@ -1253,40 +1253,38 @@ partial class Module
 	/// </summary>
 	public static int Binomial(int n, int r)
 	{
-		int num = n - r;
-		int num2;
-		int num4;
-		int num3;
-		if (num > r)
+		int complement = n - r;
+		int smaller;
+		int larger;
+		if (complement > r)
 		{
-			num2 = r;
-			num3 = num;
+			smaller = r;
+			larger = complement;
 		}
 		else
 		{
-			num2 = num;
-			num3 = r;
+			smaller = complement;
+			larger = r;
 		}
 
-		int num5 = 1;
-		int num6 = 1;
-		for (int i = n; i > num3; i--)
+		int result = 1;
+		int divisor = 1;
+		for (int i = n; i > larger; i--)
 		{
-			num4 = num5;
-			num5 = i * num4;
-			if (num6 <= num2)
+			result = i * result;
+			if (divisor <= smaller)
 			{
-				num5 /= num6;
-				num6++;
+				result /= divisor;
+				divisor++;
 			}
 		}
 
-		for (int i = num6; i <= num2; i++)
+		for (int i = divisor; i <= smaller; i++)
 		{
-			num5 /= i;
+			result /= i;
 		}
 
-		return num5;
+		return result;
 	}
 
 	/// <summary>
@@ -1296,79 +1294,79 @@ partial class Module
 	/// </summary>
 	public static unsafe int DatabarWidthValue(int* widths, int elements, int maxWidth, int noNarrow)
 	{
-		int num = 0;
-		int num5 = 0;
-		int num2 = 0;
+		int value = 0;
+		int narrowMask = 0;
+		int remaining = 0;
 		for (int i = 0; i < elements; i++)
 		{
-			num2 = *(int*)(i * 4 + (byte*)widths) + num2;
+			remaining += widths[i];
 		}
 
 		for (int i = 0; i < elements - 1; i++)
 		{
-			int num3 = 1;
-			int num4 = 1 << i;
-			num5 |= num4;
-			int num6 = *(int*)(i * 4 + (byte*)widths);
-			int num16 = elements - 1 - i;
-			if (1 < num6)
+			int elementWidth = 1;
+			int barBit = 1 << i;
+			narrowMask |= barBit;
+			int width = widths[i];
+			int elementsLeft = elements - 1 - i;
+			if (1 < width)
 			{
-				int num7 = ~num4;
-				int num8 = num2 - 1;
-				int num9 = i - elements + num2;
-				int num10 = num16 + 1;
-				int num17 = num16;
+				int clearBarBit = ~barBit;
+				int widthLeft = remaining - 1;
+				int slack = i - elements + remaining;
+				int elementsFromBar = elementsLeft + 1;
+				int poolBase = elementsLeft;
 				do
 				{
-					int num11 = Binomial(num8 - 1, num16 - 1);
-					if (noNarrow == 0 && num5 == 0 && num9 >= num16)
+					int patterns = Binomial(widthLeft - 1, elementsLeft - 1);
+					if (noNarrow == 0 && narrowMask == 0 && slack >= elementsLeft)
 					{
-						num11 -= Binomial(num9 - 1, num16 - 1);
+						patterns -= Binomial(slack - 1, elementsLeft - 1);
 					}
 
-					if (num16 > 1)
+					if (elementsLeft > 1)
 					{
-						int num12 = 0;
+						int overWide = 0;
 						// Removes the patterns in which a later element would exceed maxWidth.
-						if (num9 + 1 > maxWidth)
+						if (slack + 1 > maxWidth)
 						{
-							int num13 = num10 - 3;
-							int num14 = num17 - num3 - 1;
-							int num15 = 1 - maxWidth + num9;
+							int choose = elementsFromBar - 3;
+							int pool = poolBase - elementWidth - 1;
+							int tooWideCount = 1 - maxWidth + slack;
 							while (true)
 							{
-								num12 += Binomial(num14, num13);
-								num14++;
-								num15--;
-								if (num15 == 0)
+								overWide += Binomial(pool, choose);
+								pool++;
+								tooWideCount--;
+								if (tooWideCount == 0)
 								{
 									break;
 								}
 							}
 						}
 
-						num11 -= num16 * num12;
+						patterns -= elementsLeft * overWide;
 					}
-					else if (num8 > maxWidth)
+					else if (widthLeft > maxWidth)
 					{
-						num11--;
+						patterns--;
 					}
 
-					num += num11;
-					num3++;
-					num17++;
-					num9--;
-					num8--;
-					num5 &= num7;
+					value += patterns;
+					elementWidth++;
+					poolBase++;
+					slack--;
+					widthLeft--;
+					narrowMask &= clearBarBit;
 				}
-				while (num3 < num6);
+				while (elementWidth < width);
 			}
 
 			// Shrinks the remaining total by the width just ranked, before moving to the next
 			// element.
-			num2 -= num3;
+			remaining -= elementWidth;
 		}
 
-		return num;
+		return value;
 	}
 }
