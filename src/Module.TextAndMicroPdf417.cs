@@ -496,286 +496,286 @@ internal partial class Module
         int n0 = *s;
         if (n0 == 2)
         {
-            int n1 = *(s + 4 / sizeof(int));
+            int n1 = s[1];
             if (n1 == 1)
             {
-                int n2 = *(s + 8 / sizeof(int));
+                int n2 = s[2];
                 if (n2 == 1)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 3)
+                        int n4 = s[4];
+                        if (n4 == 2 && s[5] == 3)
                             return 44;
 
-                        if (n4 == 3 && *(s + 20 / sizeof(int)) == 2)
+                        if (n4 == 3 && s[5] == 2)
                             return 45;
 
-                        if (n4 == 4 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 4 && s[5] == 1)
                             return 46;
                     }
                     if (n3 == 2)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 3)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 3)
                             return 43;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 2)
+                        if (n4 == 2 && s[5] == 2)
                             return 48;
 
-                        if (n4 == 3 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 3 && s[5] == 1)
                             return 47;
                     }
                     if (n3 == 3)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 49;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 50;
                     }
-                    if (n3 == 4 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 4 && s[4] == 1 && s[5] == 1)
                     {
                         return 51;
                     }
                 }
                 if (n2 == 2)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 3)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 3)
                             return 42;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 2)
+                        if (n4 == 2 && s[5] == 2)
                             return 41;
 
-                        if (n4 == 3 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 3 && s[5] == 1)
                             return 40;
                     }
                     if (n3 == 2)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 38;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 39;
                     }
-                    if (n3 == 3 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 3 && s[4] == 1 && s[5] == 1)
                     {
                         return 52;
                     }
                 }
                 if (n2 == 3)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
-                    if (n3 == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 2)
+                    int n3 = s[3];
+                    if (n3 == 1 && s[4] == 1 && s[5] == 2)
                         return 37;
 
-                    if (n3 == 2 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 2 && s[4] == 1 && s[5] == 1)
                         return 5;
                 }
-                if (n2 == 4 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                if (n2 == 4 && s[3] == 1 && s[4] == 1 && s[5] == 1)
                 {
                     return 6;
                 }
             }
             if (n1 == 2)
             {
-                int n2 = *(s + 8 / sizeof(int));
+                int n2 = s[2];
                 if (n2 == 1)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 3)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 3)
                             return 27;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 2)
+                        if (n4 == 2 && s[5] == 2)
                             return 28;
 
-                        if (n4 == 3 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 3 && s[5] == 1)
                             return 29;
                     }
-                    if (n3 == 2 && *(s + 16 / sizeof(int)) == 2 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 2 && s[4] == 2 && s[5] == 1)
                         return 30;
 
-                    if (n3 == 3 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 3 && s[4] == 1 && s[5] == 1)
                         return 1;
                 }
                 if (n2 == 2)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 36;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 31;
                     }
-                    if (n3 == 2 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 2 && s[4] == 1 && s[5] == 1)
                     {
                         return 4;
                     }
                 }
-                if (n2 == 3 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                if (n2 == 3 && s[3] == 1 && s[4] == 1 && s[5] == 1)
                 {
                     return 7;
                 }
             }
             if (n1 == 3)
             {
-                int n2 = *(s + 8 / sizeof(int));
+                int n2 = s[2];
                 if (n2 == 1)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 35;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 34;
                     }
-                    if (n3 == 2 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 2 && s[4] == 1 && s[5] == 1)
                     {
                         return 15;
                     }
                 }
-                if (n2 == 2 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                if (n2 == 2 && s[3] == 1 && s[4] == 1 && s[5] == 1)
                 {
                     return 14;
                 }
             }
-            if (n1 == 4 && *(s + 8 / sizeof(int)) == 1 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+            if (n1 == 4 && s[2] == 1 && s[3] == 1 && s[4] == 1 && s[5] == 1)
             {
                 return 13;
             }
         }
         if (n0 == 3)
         {
-            int n1 = *(s + 4 / sizeof(int));
+            int n1 = s[1];
             if (n1 == 1)
             {
-                int n2 = *(s + 8 / sizeof(int));
+                int n2 = s[2];
                 if (n2 == 1)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 3)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 3)
                             return 26;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 2)
+                        if (n4 == 2 && s[5] == 2)
                             return 25;
 
-                        if (n4 == 3 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 3 && s[5] == 1)
                             return 24;
                     }
                     if (n3 == 2)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 22;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 23;
                     }
-                    if (n3 == 3 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 3 && s[4] == 1 && s[5] == 1)
                     {
                         return 2;
                     }
                 }
                 if (n2 == 2)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 21;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 32;
                     }
-                    if (n3 == 2 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 2 && s[4] == 1 && s[5] == 1)
                     {
                         return 3;
                     }
                 }
-                if (n2 == 3 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                if (n2 == 3 && s[3] == 1 && s[4] == 1 && s[5] == 1)
                 {
                     return 8;
                 }
             }
             if (n1 == 2)
             {
-                int n2 = *(s + 8 / sizeof(int));
+                int n2 = s[2];
                 if (n2 == 1)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 20;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 33;
                     }
-                    if (n3 == 2 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 2 && s[4] == 1 && s[5] == 1)
                     {
                         return 16;
                     }
                 }
-                if (n2 == 2 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                if (n2 == 2 && s[3] == 1 && s[4] == 1 && s[5] == 1)
                 {
                     return 9;
                 }
             }
-            if (n1 == 3 && *(s + 8 / sizeof(int)) == 1 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+            if (n1 == 3 && s[2] == 1 && s[3] == 1 && s[4] == 1 && s[5] == 1)
             {
                 return 12;
             }
         }
         if (n0 == 4)
         {
-            int n1 = *(s + 4 / sizeof(int));
+            int n1 = s[1];
             if (n1 == 1)
             {
-                int n2 = *(s + 8 / sizeof(int));
+                int n2 = s[2];
                 if (n2 == 1)
                 {
-                    int n3 = *(s + 12 / sizeof(int));
+                    int n3 = s[3];
                     if (n3 == 1)
                     {
-                        int n4 = *(s + 16 / sizeof(int));
-                        if (n4 == 1 && *(s + 20 / sizeof(int)) == 2)
+                        int n4 = s[4];
+                        if (n4 == 1 && s[5] == 2)
                             return 19;
 
-                        if (n4 == 2 && *(s + 20 / sizeof(int)) == 1)
+                        if (n4 == 2 && s[5] == 1)
                             return 18;
                     }
-                    if (n3 == 2 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                    if (n3 == 2 && s[4] == 1 && s[5] == 1)
                     {
                         return 17;
                     }
                 }
-                if (n2 == 2 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+                if (n2 == 2 && s[3] == 1 && s[4] == 1 && s[5] == 1)
                 {
                     return 10;
                 }
             }
-            if (n1 == 2 && *(s + 8 / sizeof(int)) == 1 && *(s + 12 / sizeof(int)) == 1 && *(s + 16 / sizeof(int)) == 1 && *(s + 20 / sizeof(int)) == 1)
+            if (n1 == 2 && s[2] == 1 && s[3] == 1 && s[4] == 1 && s[5] == 1)
             {
                 return 11;
             }
