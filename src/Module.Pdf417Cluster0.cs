@@ -15,9 +15,7 @@ internal partial class Module {
     /// </summary>
     public static unsafe int Pdf417Cluster0(int* s)
     {
-        // The @ prefix kept from keyword names as, do, if, in, is and or changes nothing at all; it
-        // is verbatim syntax. Each local is named after the one width it holds. The
-        // index inside s[...] matches the digit in the name, as in Pdf417Cluster6's code.
+        // Each local is named after the one width it holds: wK is s[K], as in Pdf417Cluster6.
         int w1, w2, w3, w4, w5;
         // The first width selects one of five top-level branches, 1 to 5. Any other value,
         // including 0 or a negative, reads only s[0] and falls straight through to -1.
@@ -1649,8 +1647,8 @@ internal partial class Module {
                 // Example: {1,4,2,1,2,1,1,5} returns 826.
                 if (w2 == 2)
                 {
-                    @w3 = s[3];
-                    if (@w3 == 1) {
+                    w3 = s[3];
+                    if (w3 == 1) {
                         w4 = s[4];
                         if (w4 == 2) {
                             w5 = s[5];
@@ -1688,7 +1686,7 @@ internal partial class Module {
                         }
                     }
 
-                    if (@w3 == 2) { 
+                    if (w3 == 2) { 
                         w4 = s[4];
                         if (w4 == 2) {
                             w5 = s[5];
@@ -1706,7 +1704,7 @@ internal partial class Module {
                             }
                         }
                         if (w4 == 3) { 
-                            // w5 is read from s[5]. w4 == 3 is the last test on w4 in the @w3 == 2
+                            // w5 is read from s[5]. w4 == 3 is the last test on w4 in the w3 == 2
                             // block.
                             w5 = s[5];
                             if (w5 == 1 && s[6] == 2 && s[7] == 2) {
@@ -1717,11 +1715,11 @@ internal partial class Module {
                             }
                         }
                     }
-                    if (@w3 == 3) { 
-                        // @w4 is read from s[4]. @w3 == 3 is the last test on @w3 here, and
+                    if (w3 == 3) { 
+                        // w4 is read from s[4]. w3 == 3 is the last test on w3 here, and
                         // the w1 == 5 branch assigns w3 again from s[3].
-                        @w4 = s[4];
-                        if (@w4 == 2) {
+                        w4 = s[4];
+                        if (w4 == 2) {
                             w5 = s[5];
                             if (w5 == 1 && s[6] == 1 && s[7] == 3) {
                                 return 897;
@@ -1733,7 +1731,7 @@ internal partial class Module {
                                 return 904;
                             }
                         }
-                        if (@w4 == 3 && s[5] == 1 && s[6] == 2 && s[7] == 1) {
+                        if (w4 == 3 && s[5] == 1 && s[6] == 2 && s[7] == 1) {
                             return 908;
                         }
                     }
@@ -1742,8 +1740,8 @@ internal partial class Module {
             // w1 == 5 is accepted only with s[2] == 1. Example: {1,5,1,1,1,1,1,6} returns 805.
             if (w1 == 5 && s[2] == 1)
             {
-                @w3 = s[3];
-                if (@w3 == 1) {
+                w3 = s[3];
+                if (w3 == 1) {
                     w4 = s[4];
                     if (w4 == 1) {
                         w5 = s[5];
@@ -1779,7 +1777,7 @@ internal partial class Module {
                         }
                     }
                     if (w4 == 3) {
-                        // w5 is read from s[5]. w4 == 3 is the last test on w4 in the @w3 == 1
+                        // w5 is read from s[5]. w4 == 3 is the last test on w4 in the w3 == 1
                         // block.
                         w5 = s[5];
                         if (w5 == 1 && s[6] == 3 && s[7] == 2) {
@@ -1790,7 +1788,7 @@ internal partial class Module {
                         } 
                     }
                 }
-                if (@w3 == 2) {
+                if (w3 == 2) {
                     w4 = s[4];
                     if (w4 == 1) {
                         w5 = s[5];
@@ -1816,7 +1814,7 @@ internal partial class Module {
                         return 843;
                     }
                 }
-                if (@w3 == 3)
+                if (w3 == 3)
                 {
                     w4 = s[4];
                     if (w4 == 1) {
@@ -1835,7 +1833,7 @@ internal partial class Module {
                         }
                     }
                     if (w4 == 2) {
-                        // w5 is read from s[5]. w4 == 2 is the last test on w4 in the @w3 == 3
+                        // w5 is read from s[5]. w4 == 2 is the last test on w4 in the w3 == 3
                         // block.
                         w5 = s[5];
                         if (w5 == 1 && s[6] == 2 && s[7] == 2) {
@@ -1846,7 +1844,7 @@ internal partial class Module {
                         }
                     }
                 }
-                if (@w3 == 4)
+                if (w3 == 4)
                 {
                     // Here w4 holds s[4]. The w0 == 2 branch assigns w1 first from s[1], and the
                     // two widths never share names.
@@ -3134,12 +3132,12 @@ internal partial class Module {
             }
             // w1 == 5 is accepted only with s[2] == 1. Example: {2,5,1,1,1,2,2,3} returns 807.
             if (w1 == 5 && s[2] == 1) { 
-                // Here @w3 holds s[3]. In the w0 == 3 branch the local w1 holds s[1].
-                @w3 = s[3];
-                if (@w3 == 1 && s[4] == 1 && s[5] == 2 && s[6] == 2 && s[7] == 3) {
+                // Here w3 holds s[3]. In the w0 == 3 branch the local w1 holds s[1].
+                w3 = s[3];
+                if (w3 == 1 && s[4] == 1 && s[5] == 2 && s[6] == 2 && s[7] == 3) {
                     return 807;
                 }
-                if (@w3 == 2) { 
+                if (w3 == 2) { 
                     w4 = s[4];
                     if (w4 == 1) { 
                         w5 = s[5];
@@ -3154,18 +3152,18 @@ internal partial class Module {
                         return 837;
                     }
                 }
-                if (@w3 == 3 && s[4] == 1 && s[5] == 2 && s[6] == 2 && s[7] == 1) {
+                if (w3 == 3 && s[4] == 1 && s[5] == 2 && s[6] == 2 && s[7] == 1) {
                     return 861;
                 }
-                if (@w3 == 4 && s[4] == 1 && s[5] == 1 && s[6] == 2 && s[7] == 1) {
+                if (w3 == 4 && s[4] == 1 && s[5] == 1 && s[6] == 2 && s[7] == 1) {
                     return 896;
                 }
             }
         }
         // First width 3. Example: {3,1,1,1,1,1,3,6} returns 0.
         if (w0 == 3) {
-            @w1 = s[1];
-            if (@w1 == 1) { 
+            w1 = s[1];
+            if (w1 == 1) { 
                 w2 = s[2];
                 if (w2 == 1) { 
                     w3 = s[3];
@@ -3299,8 +3297,8 @@ internal partial class Module {
                 }
                 if (w2 == 2)
                 {
-                    @w3 = s[3];
-                    if (@w3 == 1) { 
+                    w3 = s[3];
+                    if (w3 == 1) { 
                         w4 = s[4];
                         if (w4 == 1) { 
                             w5 = s[5];
@@ -3327,7 +3325,7 @@ internal partial class Module {
                             return 216;
                         }
                     }
-                    if (@w3 == 2) { 
+                    if (w3 == 2) { 
                         w4 = s[4];
                         if (w4 == 1) { 
                             w5 = s[5];
@@ -3348,7 +3346,7 @@ internal partial class Module {
                             return 253;
                         }
                     }
-                    if (@w3 == 3) { 
+                    if (w3 == 3) { 
                         w4 = s[4];
                         if (w4 == 1) { 
                             w5 = s[5];
@@ -3369,7 +3367,7 @@ internal partial class Module {
                             return 303;
                         }
                     }
-                    if (@w3 == 4 && s[4] == 1) { 
+                    if (w3 == 4 && s[4] == 1) { 
                         w5 = s[5];
                         if (w5 == 1 && s[6] == 2 && s[7] == 3) {
                             return 323;
@@ -3381,20 +3379,20 @@ internal partial class Module {
                             return 328;
                         }
                     }
-                    if (@w3 == 5 && s[4] == 1) { 
-                        @w5 = s[5];
-                        if (@w5 == 1 && s[6] == 2 && s[7] == 2) {
+                    if (w3 == 5 && s[4] == 1) { 
+                        w5 = s[5];
+                        if (w5 == 1 && s[6] == 2 && s[7] == 2) {
                             return 348;
                         }
-                        if (@w5 == 2 && s[6] == 2 && s[7] == 1) {
+                        if (w5 == 2 && s[6] == 2 && s[7] == 1) {
                             return 349;
                         }
                     }
 
                 }
                 if (w2 == 3) { 
-                    @w3 = s[3];
-                    if (@w3 == 1) { 
+                    w3 = s[3];
+                    if (w3 == 1) { 
                         w4 = s[4];
                         if (w4 == 1) { 
                             w5 = s[5];
@@ -3427,7 +3425,7 @@ internal partial class Module {
                             return 474;
                         }
                     }
-                    if (@w3 == 2) { 
+                    if (w3 == 2) { 
                         w4 = s[4];
                         if (w4 == 1) { 
                             w5 = s[5];
@@ -3452,7 +3450,7 @@ internal partial class Module {
                         }
                     }
                     
-                    if (@w3 == 3) { 
+                    if (w3 == 3) { 
                         w4 = s[4];
                         if (w4 == 1) { 
                             w5 = s[5];
@@ -3473,8 +3471,8 @@ internal partial class Module {
                             return 561;
                         }
                     }
-                    // Only one pattern sits under @w3 == 4: {3,1,3,4,1,3,1,1} gives 583.
-                    if (@w3 == 4) { 
+                    // Only one pattern sits under w3 == 4: {3,1,3,4,1,3,1,1} gives 583.
+                    if (w3 == 4) { 
                         if (s[4] == 1 && s[5] == 3 && s[6] == 1 && s[7] == 1) {
                             return 583;
                         }
@@ -3528,19 +3526,19 @@ internal partial class Module {
                     }
                 }
                 if (w2 == 5 && s[3] == 1 && s[4] == 3) { 
-                    @w5 = s[5];
-                    if (@w5 == 1 && s[6] == 1 && s[7] == 2) {
+                    w5 = s[5];
+                    if (w5 == 1 && s[6] == 1 && s[7] == 2) {
                         return 920;
                     }
-                    if (@w5 == 2 && s[6] == 1 && s[7] == 1) {
+                    if (w5 == 2 && s[6] == 1 && s[7] == 1) {
                         return 922;
                     }
                 }
             }
             // Example: {3,2,1,1,1,1,3,5} returns 143.
-            if (@w1 == 2) { 
-                @w2 = s[2];
-                if (@w2 == 1) { 
+            if (w1 == 2) { 
+                w2 = s[2];
+                if (w2 == 1) { 
                     w3 = s[3];
                     if (w3 == 1) { 
                         w4 = s[4];
@@ -3628,7 +3626,7 @@ internal partial class Module {
 
                 }
                 // Example: {3,2,2,1,1,1,2,5} returns 385.
-                if (@w2 == 2) { 
+                if (w2 == 2) { 
                     w3 = s[3];
                     if (w3 == 1) { 
                         w4 = s[4];
@@ -3694,7 +3692,7 @@ internal partial class Module {
                         return 584;
                     }
                 }
-                if (@w2 == 3) { 
+                if (w2 == 3) { 
                     w3 = s[3];
                     if (w3 == 1) { 
                         w4 = s[4];
@@ -3736,7 +3734,7 @@ internal partial class Module {
                         }
                     }
                     if (w3 == 3 && s[4] == 1) { 
-                        // w5 is read from s[5]. w3 == 3 is the last test on w3 in the @w2 == 3
+                        // w5 is read from s[5]. w3 == 3 is the last test on w3 in the w2 == 3
                         // block.
                         w5 = s[5];
                         if (w5 == 1 && s[6] == 1 && s[7] == 3) {
@@ -3748,7 +3746,7 @@ internal partial class Module {
                     }
                 }
                 // Example: {3,2,4,1,2,1,1,3} returns 880.
-                if (@w2 == 4) {
+                if (w2 == 4) {
                     w3 = s[3];
                     if (w3 == 1 && s[4] == 2) {
                         w5 = s[5];
@@ -3764,7 +3762,7 @@ internal partial class Module {
                     }
                     if (w3 == 2 && s[4] == 2) {
                         // w5 is read from s[5]. This is the last test on w3 here, and the
-                        // @w1 == 3 branch assigns w2 again from s[2].
+                        // w1 == 3 branch assigns w2 again from s[2].
                         w5 = s[5];
                         if (w5 == 1 && s[6] == 1 && s[7] == 2) {
                             return 918;
@@ -3776,7 +3774,7 @@ internal partial class Module {
                 }
             }
             // Example: {3,3,1,1,1,1,3,4} returns 357.
-            if (@w1 == 3) { 
+            if (w1 == 3) { 
                 w2 = s[2];
                 if (w2 == 1) { 
                     w3 = s[3];
@@ -3947,7 +3945,7 @@ internal partial class Module {
                         }
                     }
                     if (w3 == 3 && s[4] == 1) { 
-                        // w5 is read from s[5]. This is the last test on w3 here, and the @w1 == 4
+                        // w5 is read from s[5]. This is the last test on w3 here, and the w1 == 4
                         // branch reads w3 again from s[3].
                         w5 = s[5];
                         if (w5 == 1 && s[6] == 1 && s[7] == 2) {
@@ -3962,7 +3960,7 @@ internal partial class Module {
             }
             // w2 is set from s[2] on the next line. The w0 == 4 branch below begins by reading s[1].
             // Example: {3,4,1,1,1,3,3,1} returns 597.
-            if (@w1 == 4) { 
+            if (w1 == 4) { 
                 w2 = s[2];
                 if (w2 == 1) { 
                     w3 = s[3];
@@ -4225,11 +4223,11 @@ internal partial class Module {
                 }
                 // Example: {4,1,5,1,2,1,1,2} returns 914.
                 if (w2 == 5 && s[3] == 1 && s[4] == 2) { 
-                    @w5 = s[5];
-                    if (@w5 == 1 && s[6] == 1 && s[7] == 2) {
+                    w5 = s[5];
+                    if (w5 == 1 && s[6] == 1 && s[7] == 2) {
                         return 914;
                     }
-                    if (@w5 == 2 && s[6] == 1 && s[7] == 1) {
+                    if (w5 == 2 && s[6] == 1 && s[7] == 1) {
                         return 916;
                     }
                 }
@@ -4237,8 +4235,8 @@ internal partial class Module {
             }
             // Example: {4,2,1,1,1,1,4,3} returns 144.
             if (w1 == 2) { 
-                @w2 = s[2];
-                if (@w2 == 1) { 
+                w2 = s[2];
+                if (w2 == 1) { 
                     w3 = s[3];
                     if (w3 == 1) { 
                         w4 = s[4];
@@ -4271,7 +4269,7 @@ internal partial class Module {
                         return 247;
                     }
                 }
-                if (@w2 == 2) { 
+                if (w2 == 2) { 
                     w3 = s[3];
                     if (w3 == 1 && s[4] == 1) {
                         w5 = s[5];
@@ -4298,7 +4296,7 @@ internal partial class Module {
                         return 509;
                     }
                 }
-                if (@w2 == 3) { 
+                if (w2 == 3) { 
                     w3 = s[3];
                     if (w3 == 1 && s[4] == 1) {
                         w5 = s[5];
@@ -4325,7 +4323,7 @@ internal partial class Module {
                         return 764;
                     }
                 }
-                if (@w2 == 4) { 
+                if (w2 == 4) { 
                     w3 = s[3];
                     if (w3 == 1) { 
                         w4 = s[4];
@@ -4346,7 +4344,7 @@ internal partial class Module {
                         }
                     }
                     if (w3 == 2 && s[4] == 1) { 
-                        // w5 is read from s[5]. w3 == 2 is the last test on w3 in the @w2 == 4
+                        // w5 is read from s[5]. w3 == 2 is the last test on w3 in the w2 == 4
                         // block.
                         w5 = s[5];
                         if (w5 == 1 && s[6] == 1 && s[7] == 2) {
@@ -4385,11 +4383,11 @@ internal partial class Module {
                     if (w3 == 1) { 
                         w4 = s[4];
                         if (w4 == 1) { 
-                            @w5 = s[5];
-                            if (@w5 == 1 && s[6] == 5 && s[7] == 2) {
+                            w5 = s[5];
+                            if (w5 == 1 && s[6] == 5 && s[7] == 2) {
                                 return 2;
                             }
-                            if (@w5 == 2 && s[6] == 5 && s[7] == 1) {
+                            if (w5 == 2 && s[6] == 5 && s[7] == 1) {
                                 return 5;
                             }
                         }
@@ -4464,16 +4462,16 @@ internal partial class Module {
             }
             // Only three patterns start 5,2. Example: {5,2,1,1,1,1,5,1} returns 145.
             if (w1 == 2) { 
-                @w2 = s[2];
-                if (@w2 == 1 && s[3] == 1 && s[4] == 1 && s[5] == 1 && s[6] == 5 && s[7] == 1) {
+                w2 = s[2];
+                if (w2 == 1 && s[3] == 1 && s[4] == 1 && s[5] == 1 && s[6] == 5 && s[7] == 1) {
                     return 145;
                 }
 
-                if (@w2 == 2 && s[3] == 1 && s[4] == 1 && s[5] == 1 && s[6] == 4 &&s[7] == 1) {
+                if (w2 == 2 && s[3] == 1 && s[4] == 1 && s[5] == 1 && s[6] == 4 &&s[7] == 1) {
                     return 387;
                 }
 
-                if (@w2 == 3 && s[3] == 1 && s[4] == 1 && s[5] == 1 && s[6] == 3 && s[7] == 1) {
+                if (w2 == 3 && s[3] == 1 && s[4] == 1 && s[5] == 1 && s[6] == 3 && s[7] == 1) {
                     return 657;
                 }
             }
