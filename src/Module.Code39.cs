@@ -29,8 +29,8 @@ internal partial class Module
     /// <summary>
     /// Tries a symbol whose first bar is run i at position pos. A character's nine elements hold
     /// three wide ones; a character unreadable on this line is taken from the lines beside it
-    /// (TraceRowsAround, GetWideMask9FromWidths), and the next one is then found by its position. Returns the run index after
-    /// the symbol, or 0.
+    /// (TraceRowsAround, GetWideMask9FromWidths), and the next one is then found by its position.
+    /// Returns the run index after the symbol, or 0.
     /// </summary>
     public static unsafe int _st_code39_at(void* hBarcode, int nRow, ushort* runs, int length, int i, int pos)
     {

@@ -18,8 +18,8 @@ internal partial class Module
     /// and the two clock tracks, whose black runs give the rows and columns. Modules are sampled
     /// at their centres through the corners, the codewords taken out by the ECC 200 placement,
     /// corrected block by block and decoded; the box the corners span is recorded. In the
-    /// tagDataMatrixBarcode: +0.. short arm end, long arm end and L corner for CheckDatamatrixCorners, then for ScaleDatamatrixCorners
-    /// and the sampling the corners bottom-right, top-left, bottom-left (the L corner) and
+    /// tagDataMatrixBarcode: +0.. short arm end, long arm end and L corner for
+    /// CheckDatamatrixCorners, then for ScaleDatamatrixCorners and the sampling the corners bottom-right, top-left, bottom-left (the L corner) and
     /// top-right as the symbol stands upright, +32 modules (a byte each, 1 black), +40
     /// placement, +72 codewords, +8444/+8448 rows and columns, +8472 the L corner (0 the first
     /// corner, clockwise). Returns 1 when read.

@@ -445,8 +445,8 @@ partial class Module
 
 	/// <summary>
 	/// The buffer at 36 holds one short per count at 1426768, plus 20 spare bytes, and stays with
-	/// dmbar until FreeDatamatrix frees it. The factor 1.0 at 8456 makes ScaleDatamatrixCorners choose 2 unless it is changed
-	/// first.
+	/// dmbar until FreeDatamatrix frees it. The factor 1.0 at 8456 makes ScaleDatamatrixCorners
+	/// choose 2 unless it is changed first.
 	/// </summary>
 	public static unsafe void InitDatamatrix(void* hBarcode, tagDataMatrixBarcode* dmbar)
 	{
